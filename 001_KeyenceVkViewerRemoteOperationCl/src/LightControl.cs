@@ -1,0 +1,73 @@
+using System;
+using Keyence.VkViewer.RemoteOperation.Communication.Interface;
+using Keyence.VkViewer.RemoteOperation.Communication.Parameters;
+
+namespace Keyence.VkViewer.RemoteOperation.Client
+{
+    /// <summary>
+    /// Client wrapper for lighting calls. Every service failure becomes a VK_Result code and never
+    /// an exception, so callers must check the return value.
+    /// </summary>
+    public class LightControl : ILightControl
+    {
+        private IRemoteOperationControlModel _service;
+
+        public LightControl(IRemoteOperationControlModel service)
+        {
+            _service = service;
+        }
+
+        public VK_Result GetLightParameter(out LightParameter value)
+        {
+            try
+            {
+                LightParameterProxy proxy;
+                // The proxy is converted whatever result the service reports. If the service
+                // returns an error together with a null proxy, the conversion throws and the call
+                // ends as Gen_ERROR_BE_API_INFO.
+                var result = _service.GetLightParameter(out proxy);
+                value = proxy.ToClient();
+                return result;
+            }
+            catch(System.ServiceModel.CommunicationException)
+            {
+                // On any failure the out value is null, so callers must test the result before
+                // using it.
+                value = null;
+                return VK_Result.Gen_ERROR_SOAP;
+            }
+            catch(TimeoutException)
+            {
+                value = null;
+                return VK_Result.Gen_ERROR_BE_TIMEOUT;
+            }
+            catch(Exception)
+            {
+                value = null;
+                return VK_Result.Gen_ERROR_BE_API_INFO;
+            }
+        }
+
+        public VK_Result SetLightParameter(LightParameter value)
+        {
+            try
+            {
+                // A null value throws inside ToProxy before the service is reached, and the call
+                // returns Gen_ERROR_BE_API_INFO.
+                return _service.SetLightParameter(value.ToProxy());
+            }
+            catch(System.ServiceModel.CommunicationException)
+            {
+                return VK_Result.Gen_ERROR_SOAP;
+            }
+            catch(TimeoutException)
+            {
+                return VK_Result.Gen_ERROR_BE_TIMEOUT;
+            }
+            catch(Exception)
+            {
+                return VK_Result.Gen_ERROR_BE_API_INFO;
+            }
+        }
+    }
+}

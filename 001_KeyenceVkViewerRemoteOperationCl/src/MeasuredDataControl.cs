@@ -1,0 +1,616 @@
+using System;
+using System.Drawing;
+using Keyence.VkViewer.RemoteOperation.Communication.Interface;
+
+namespace Keyence.VkViewer.RemoteOperation.Client
+{
+    /// <summary>
+    /// Client wrapper for measurement data, images, angles and file saving. Every method returns a
+    /// VK_Result, and failures leave the out value as null, default(Size), 0 or a zero angle.
+    /// </summary>
+    public class MeasuredDataControl : IMeasuredDataControl
+    {
+        private readonly IRemoteOperationControlModel _service;
+
+        public MeasuredDataControl(IRemoteOperationControlModel service)
+        {
+            _service = service;
+        }
+
+        public VK_Result GetMeasurementResultParameter(out MeasurementParameter value)
+        {
+            try
+            {
+                var result = _service.GetMeasurementResultParameter(out var proxy);
+                // Here the proxy is converted only on Gen_SUCCESS. Any other service result gives
+                // null, and a failed call never feeds a possibly null proxy to the converter.
+                value = result == VK_Result.Gen_SUCCESS ? MeasurementParameterConverter.ToClient(proxy) : null;
+                return result;
+            }
+            catch(System.ServiceModel.CommunicationException)
+            {
+                value = null;
+                return VK_Result.Gen_ERROR_SOAP;
+            }
+            catch(TimeoutException)
+            {
+                value = null;
+                return VK_Result.Gen_ERROR_BE_TIMEOUT;
+            }
+            catch(Exception)
+            {
+                value = null;
+                return VK_Result.Gen_ERROR_BE_API_INFO;
+            }
+        }
+
+        public VK_Result GetDataSize(out Size value)
+        {
+            try
+            {
+                var result = _service.GetDataSize(out var proxy);
+                // The Size is returned as received. On failure it is default(Size), which is 0 by
+                // 0 and cannot be told apart from an empty result except by the return code.
+                value = proxy;
+                return result;
+            }
+            catch(System.ServiceModel.CommunicationException)
+            {
+                value = default(Size);
+                return VK_Result.Gen_ERROR_SOAP;
+            }
+            catch(TimeoutException)
+            {
+                value = default(Size);
+                return VK_Result.Gen_ERROR_BE_TIMEOUT;
+            }
+            catch(Exception)
+            {
+                value = default(Size);
+                return VK_Result.Gen_ERROR_BE_API_INFO;
+            }
+        }
+
+        public VK_Result GetLaserColorBitmap(out Bitmap value)
+        {
+            try
+            {
+                Bitmap bitmap;
+                // Bitmaps come back exactly as the service produced them, and the caller owns them
+                // and should dispose them.
+                var result = _service.GetLaserColorBitmap(out bitmap);
+                value = bitmap;
+                return result;
+            }
+            catch(System.ServiceModel.CommunicationException)
+            {
+                value = null;
+                return VK_Result.Gen_ERROR_SOAP;
+            }
+            catch(TimeoutException)
+            {
+                value = null;
+                return VK_Result.Gen_ERROR_BE_TIMEOUT;
+            }
+            catch(Exception)
+            {
+                value = null;
+                return VK_Result.Gen_ERROR_BE_API_INFO;
+            }
+        }
+
+        public VK_Result GetLaserBitmap(out Bitmap value)
+        {
+            try
+            {
+                Bitmap bitmap;
+                var result = _service.GetLaserBitmap(out bitmap);
+                value = bitmap;
+                return result;
+            }
+            catch(System.ServiceModel.CommunicationException)
+            {
+                value = null;
+                return VK_Result.Gen_ERROR_SOAP;
+            }
+            catch(TimeoutException)
+            {
+                value = null;
+                return VK_Result.Gen_ERROR_BE_TIMEOUT;
+            }
+            catch(Exception)
+            {
+                value = null;
+                return VK_Result.Gen_ERROR_BE_API_INFO;
+            }
+        }
+
+        public VK_Result GetHeightBitmap(out Bitmap value)
+        {
+            try
+            {
+                Bitmap bitmap;
+                var result = _service.GetHeightBitmap(out bitmap);
+                value = bitmap;
+                return result;
+            }
+            catch(System.ServiceModel.CommunicationException)
+            {
+                value = null;
+                return VK_Result.Gen_ERROR_SOAP;
+            }
+            catch(TimeoutException)
+            {
+                value = null;
+                return VK_Result.Gen_ERROR_BE_TIMEOUT;
+            }
+            catch(Exception)
+            {
+                value = null;
+                return VK_Result.Gen_ERROR_BE_API_INFO;
+            }
+        }
+
+        public VK_Result GetColorBitmap(out Bitmap value)
+        {
+            try
+            {
+                Bitmap bitmap;
+                var result = _service.GetColorBitmap(out bitmap);
+                value = bitmap;
+                return result;
+            }
+            catch(System.ServiceModel.CommunicationException)
+            {
+                value = null;
+                return VK_Result.Gen_ERROR_SOAP;
+            }
+            catch(TimeoutException)
+            {
+                value = null;
+                return VK_Result.Gen_ERROR_BE_TIMEOUT;
+            }
+            catch(Exception)
+            {
+                value = null;
+                return VK_Result.Gen_ERROR_BE_API_INFO;
+            }
+        }
+
+        public VK_Result GetCDicBitmap(out Bitmap value)
+        {
+            try
+            {
+                Bitmap bitmap;
+                var result = _service.GetCDicBitmap(out bitmap);
+                value = bitmap;
+                return result;
+            }
+            catch(System.ServiceModel.CommunicationException)
+            {
+                value = null;
+                return VK_Result.Gen_ERROR_SOAP;
+            }
+            catch(TimeoutException)
+            {
+                value = null;
+                return VK_Result.Gen_ERROR_BE_TIMEOUT;
+            }
+            catch(Exception)
+            {
+                value = null;
+                return VK_Result.Gen_ERROR_BE_API_INFO;
+            }
+        }
+
+        public VK_Result GetLightData(int layer, out ushort[] value)
+        {
+            try
+            {
+                ushort[] data;
+                // The layer index is passed through without any range check, so the service
+                // decides which values are valid.
+                var result = _service.GetLightData(layer, out data);
+                value = data;
+                return result;
+            }
+            catch(System.ServiceModel.CommunicationException)
+            {
+                value = null;
+                return VK_Result.Gen_ERROR_SOAP;
+            }
+            catch(TimeoutException)
+            {
+                value = null;
+                return VK_Result.Gen_ERROR_BE_TIMEOUT;
+            }
+            catch(Exception)
+            {
+                value = null;
+                return VK_Result.Gen_ERROR_BE_API_INFO;
+            }
+        }
+
+        public VK_Result GetHeightData(int layer, out int[] value)
+        {
+            try
+            {
+                int[] data;
+                // The height values are raw integers as the service supplies them. No scaling is
+                // applied on this side.
+                var result = _service.GetHeightData(layer, out data);
+                value = data;
+                return result;
+            }
+            catch(System.ServiceModel.CommunicationException)
+            {
+                value = null;
+                return VK_Result.Gen_ERROR_SOAP;
+            }
+            catch(TimeoutException)
+            {
+                value = null;
+                return VK_Result.Gen_ERROR_BE_TIMEOUT;
+            }
+            catch(Exception)
+            {
+                value = null;
+                return VK_Result.Gen_ERROR_BE_API_INFO;
+            }
+        }
+
+        public VK_Result GetThicknessLightDataSize(out Size value)
+        {
+            try
+            {
+                // This size describes the film-thickness light array. The sizes are fetched
+                // separately from the data arrays.
+                var result = _service.GetThicknessLightDataSize(out var proxy);
+                value = proxy;
+                return result;
+            }
+            catch(System.ServiceModel.CommunicationException)
+            {
+                value = default(Size);
+                return VK_Result.Gen_ERROR_SOAP;
+            }
+            catch(TimeoutException)
+            {
+                value = default(Size);
+                return VK_Result.Gen_ERROR_BE_TIMEOUT;
+            }
+            catch(Exception)
+            {
+                value = default(Size);
+                return VK_Result.Gen_ERROR_BE_API_INFO;
+            }
+        }
+
+        public VK_Result GetThicknessLightData(out ushort[] value)
+        {
+            try
+            {
+                ushort[] data;
+                var result = _service.GetThicknessLightData(out data);
+                value = data;
+                return result;
+            }
+            catch(System.ServiceModel.CommunicationException)
+            {
+                value = null;
+                return VK_Result.Gen_ERROR_SOAP;
+            }
+            catch(TimeoutException)
+            {
+                value = null;
+                return VK_Result.Gen_ERROR_BE_TIMEOUT;
+            }
+            catch(Exception)
+            {
+                value = null;
+                return VK_Result.Gen_ERROR_BE_API_INFO;
+            }
+        }
+
+        public VK_Result GetThicknessHeightDataSize(out Size value)
+        {
+            try
+            {
+                var result = _service.GetThicknessHeightDataSize(out var proxy);
+                value = proxy;
+                return result;
+            }
+            catch(System.ServiceModel.CommunicationException)
+            {
+                value = default(Size);
+                return VK_Result.Gen_ERROR_SOAP;
+            }
+            catch(TimeoutException)
+            {
+                value = default(Size);
+                return VK_Result.Gen_ERROR_BE_TIMEOUT;
+            }
+            catch(Exception)
+            {
+                value = default(Size);
+                return VK_Result.Gen_ERROR_BE_API_INFO;
+            }
+        }
+
+        public VK_Result GetThicknessHeightData(out int[] value)
+        {
+            try
+            {
+                int[] data;
+                var result = _service.GetThicknessHeightData(out data);
+                value = data;
+                return result;
+            }
+            catch(System.ServiceModel.CommunicationException)
+            {
+                value = null;
+                return VK_Result.Gen_ERROR_SOAP;
+            }
+            catch(TimeoutException)
+            {
+                value = null;
+                return VK_Result.Gen_ERROR_BE_TIMEOUT;
+            }
+            catch(Exception)
+            {
+                value = null;
+                return VK_Result.Gen_ERROR_BE_API_INFO;
+            }
+        }
+
+        public VK_Result GetZeroHeight(out int value)
+        {
+            try
+            {
+                // Zero height is 0 on failure, which is also a possible real value, so the return
+                // code decides which it is.
+                var result = _service.GetZeroHeight(out var zeroDepth);
+                value = zeroDepth;
+                return result;
+            }
+            catch(System.ServiceModel.CommunicationException)
+            {
+                value = 0;
+                return VK_Result.Gen_ERROR_SOAP;
+            }
+            catch(TimeoutException)
+            {
+                value = 0;
+                return VK_Result.Gen_ERROR_BE_TIMEOUT;
+            }
+            catch(Exception)
+            {
+                value = 0;
+                return VK_Result.Gen_ERROR_BE_API_INFO;
+            }
+        }
+
+        public VK_Result SaveAsVk4(string fileName)
+        {
+            try
+            {
+                // The file name is sent to the service untouched, and the service handles the path
+                // and the writing.
+                return _service.SaveAsVk4(fileName);
+            }
+            catch(System.ServiceModel.CommunicationException)
+            {
+                return VK_Result.Gen_ERROR_SOAP;
+            }
+            catch(TimeoutException)
+            {
+                return VK_Result.Gen_ERROR_BE_TIMEOUT;
+            }
+            catch(Exception)
+            {
+                return VK_Result.Gen_ERROR_BE_API_INFO;
+            }
+        }
+
+        public VK_Result SaveAsVk6(string fileName)
+        {
+            try
+            {
+                return _service.SaveAsVk6(fileName);
+            }
+            catch(System.ServiceModel.CommunicationException)
+            {
+                return VK_Result.Gen_ERROR_SOAP;
+            }
+            catch(TimeoutException)
+            {
+                return VK_Result.Gen_ERROR_BE_TIMEOUT;
+            }
+            catch(Exception)
+            {
+                return VK_Result.Gen_ERROR_BE_API_INFO;
+            }
+        }
+
+        public VK_Result SaveAsVk7(string fileName)
+        {
+            try
+            {
+                return _service.SaveAsVk7(fileName);
+            }
+            catch(System.ServiceModel.CommunicationException)
+            {
+                return VK_Result.Gen_ERROR_SOAP;
+            }
+            catch(TimeoutException)
+            {
+                return VK_Result.Gen_ERROR_BE_TIMEOUT;
+            }
+            catch(Exception)
+            {
+                return VK_Result.Gen_ERROR_BE_API_INFO;
+            }
+        }
+
+        public VK_Result Get2DFocusSynthesisImage(out Bitmap value)
+        {
+            try
+            {
+                Bitmap bitmap;
+                var result = _service.Get2DFocusSynthesisImage(out bitmap);
+                value = bitmap;
+                return result;
+            }
+            catch(System.ServiceModel.CommunicationException)
+            {
+                value = null;
+                return VK_Result.Gen_ERROR_SOAP;
+            }
+            catch(TimeoutException)
+            {
+                value = null;
+                return VK_Result.Gen_ERROR_BE_TIMEOUT;
+            }
+            catch(Exception)
+            {
+                value = null;
+                return VK_Result.Gen_ERROR_BE_API_INFO;
+            }
+        }
+
+        public VK_Result GetHdrSnapshotImage(out Bitmap value)
+        {
+            try
+            {
+                Bitmap bitmap;
+                var result = _service.GetHdrSnapshotImage(out bitmap);
+                value = bitmap;
+                return result;
+            }
+            catch(System.ServiceModel.CommunicationException)
+            {
+                value = null;
+                return VK_Result.Gen_ERROR_SOAP;
+            }
+            catch(TimeoutException)
+            {
+                value = null;
+                return VK_Result.Gen_ERROR_BE_TIMEOUT;
+            }
+            catch(Exception)
+            {
+                value = null;
+                return VK_Result.Gen_ERROR_BE_API_INFO;
+            }
+        }
+
+        public VK_Result GetPlaneAngle(out PlaneAngleResult angle)
+        {
+            try
+            {
+                // As with the light parameters, the proxy is converted even when the result
+                // reports an error.
+                var result = _service.GetPlaneAngle(out var proxy);
+                angle = proxy.ToClient();
+                return result;
+            }
+            catch(System.ServiceModel.CommunicationException)
+            {
+                // On failure the angle is a new zero-degree result rather than null, so callers
+                // can read it without a null check.
+                angle = new PlaneAngleResult();
+                return VK_Result.Gen_ERROR_SOAP;
+            }
+            catch(TimeoutException)
+            {
+                angle = new PlaneAngleResult();
+                return VK_Result.Gen_ERROR_BE_TIMEOUT;
+            }
+            catch(Exception)
+            {
+                angle = new PlaneAngleResult();
+                return VK_Result.Gen_ERROR_BE_API_INFO;
+            }
+        }
+
+        public VK_Result GetSpectrumFilmThicknessResult(out SpectrumFilmThicknessResult value)
+        {
+            try
+            {
+                var result = _service.GetSpectrumFilmThicknessResult(out var proxy);
+                // The converter clones the bitmap, so the returned result stays valid after the
+                // proxy is disposed just below.
+                value = result == VK_Result.Gen_SUCCESS ? proxy.ToClient() : null;
+                // The proxy is disposed on the success path only after its bitmap has been cloned.
+                // A null proxy is allowed in a using statement.
+                using (proxy)
+                {
+                    return result;
+                }
+            }
+            catch(System.ServiceModel.CommunicationException)
+            {
+                value = null;
+                return VK_Result.Gen_ERROR_SOAP;
+            }
+            catch(TimeoutException)
+            {
+                value = null;
+                return VK_Result.Gen_ERROR_BE_TIMEOUT;
+            }
+            catch(Exception)
+            {
+                value = null;
+                return VK_Result.Gen_ERROR_BE_API_INFO;
+            }
+        }
+
+        public VK_Result SetHeightColorPalette(int index)
+        {
+            try
+            {
+                // The palette index is sent without any range check.
+                return _service.SetHeightColorPalette(index);
+            }
+            catch(System.ServiceModel.CommunicationException)
+            {
+                return VK_Result.Gen_ERROR_SOAP;
+            }
+            catch(TimeoutException)
+            {
+                return VK_Result.Gen_ERROR_BE_TIMEOUT;
+            }
+            catch(Exception)
+            {
+                return VK_Result.Gen_ERROR_BE_API_INFO;
+            }
+        }
+
+        public VK_Result GetLengthPerPixelInMicroMeter(out double value)
+        {
+            try
+            {
+                var result = _service.GetLengthPerPixelInMicroMeter(out var lengthPerPixelInMicroMeter);
+                value = lengthPerPixelInMicroMeter;
+                return result;
+            }
+            catch(System.ServiceModel.CommunicationException)
+            {
+                // Zero is returned on failure. It is never a valid scale, so code that divides by
+                // this value must check the result first.
+                value = 0;
+                return VK_Result.Gen_ERROR_SOAP;
+            }
+            catch(TimeoutException)
+            {
+                value = 0;
+                return VK_Result.Gen_ERROR_BE_TIMEOUT;
+            }
+            catch(Exception)
+            {
+                value = 0;
+                return VK_Result.Gen_ERROR_BE_API_INFO;
+            }
+        }
+    }
+}
