@@ -22,7 +22,7 @@ namespace Keyence.VkViewer.RemoteOperation.Client
         public AsyncOperationService(IRemoteOperationControlModel service)
         {
             // The instance is kept for every call and is not checked for null here, so a null
-            // service surfaces as Failure on the first call rather than at construction.
+            // service surfaces as Fail on the first call rather than at construction.
             _service = service;
         }
         #endregion
@@ -55,7 +55,7 @@ namespace Keyence.VkViewer.RemoteOperation.Client
                 // On every failure path the value is false. It cannot be told apart from a real
                 // "not running" answer unless the result code is checked first.
                 value = false;
-                return VK_Result.ConnectionError;
+                return VK_Result.CommunicationFailed;
             }
             catch (TimeoutException)
             {
@@ -65,7 +65,7 @@ namespace Keyence.VkViewer.RemoteOperation.Client
             catch (Exception)
             {
                 value = false;
-                return VK_Result.Failure;
+                return VK_Result.Fail;
             }
         }
 
@@ -86,7 +86,7 @@ namespace Keyence.VkViewer.RemoteOperation.Client
             }
             catch (CommunicationException)
             {
-                return VK_Result.ConnectionError;
+                return VK_Result.CommunicationFailed;
             }
             catch (TimeoutException)
             {
@@ -94,7 +94,7 @@ namespace Keyence.VkViewer.RemoteOperation.Client
             }
             catch (Exception)
             {
-                return VK_Result.Failure;
+                return VK_Result.Fail;
             }
         }
 
@@ -114,7 +114,7 @@ namespace Keyence.VkViewer.RemoteOperation.Client
             }
             catch (CommunicationException)
             {
-                return VK_Result.ConnectionError;
+                return VK_Result.CommunicationFailed;
             }
             catch (TimeoutException)
             {
@@ -122,7 +122,7 @@ namespace Keyence.VkViewer.RemoteOperation.Client
             }
             catch (Exception)
             {
-                return VK_Result.Failure;
+                return VK_Result.Fail;
             }
         }
 
@@ -140,7 +140,7 @@ namespace Keyence.VkViewer.RemoteOperation.Client
             }
             catch (CommunicationException)
             {
-                return VK_Result.ConnectionError;
+                return VK_Result.CommunicationFailed;
             }
             catch (TimeoutException)
             {
@@ -148,7 +148,7 @@ namespace Keyence.VkViewer.RemoteOperation.Client
             }
             catch (Exception)
             {
-                return VK_Result.Failure;
+                return VK_Result.Fail;
             }
         }
 
@@ -166,7 +166,7 @@ namespace Keyence.VkViewer.RemoteOperation.Client
             }
             catch (CommunicationException)
             {
-                return VK_Result.ConnectionError;
+                return VK_Result.CommunicationFailed;
             }
             catch (TimeoutException)
             {
@@ -174,7 +174,7 @@ namespace Keyence.VkViewer.RemoteOperation.Client
             }
             catch (Exception)
             {
-                return VK_Result.Failure;
+                return VK_Result.Fail;
             }
         }
 
@@ -192,7 +192,7 @@ namespace Keyence.VkViewer.RemoteOperation.Client
             }
             catch (CommunicationException)
             {
-                return VK_Result.ConnectionError;
+                return VK_Result.CommunicationFailed;
             }
             catch (TimeoutException)
             {
@@ -200,7 +200,7 @@ namespace Keyence.VkViewer.RemoteOperation.Client
             }
             catch (Exception)
             {
-                return VK_Result.Failure;
+                return VK_Result.Fail;
             }
         }
 
@@ -218,7 +218,7 @@ namespace Keyence.VkViewer.RemoteOperation.Client
             }
             catch (CommunicationException)
             {
-                return VK_Result.ConnectionError;
+                return VK_Result.CommunicationFailed;
             }
             catch (TimeoutException)
             {
@@ -226,7 +226,7 @@ namespace Keyence.VkViewer.RemoteOperation.Client
             }
             catch (Exception)
             {
-                return VK_Result.Failure;
+                return VK_Result.Fail;
             }
         }
 
@@ -244,7 +244,7 @@ namespace Keyence.VkViewer.RemoteOperation.Client
             }
             catch (CommunicationException)
             {
-                return VK_Result.ConnectionError;
+                return VK_Result.CommunicationFailed;
             }
             catch (TimeoutException)
             {
@@ -252,7 +252,7 @@ namespace Keyence.VkViewer.RemoteOperation.Client
             }
             catch (Exception)
             {
-                return VK_Result.Failure;
+                return VK_Result.Fail;
             }
         }
 
@@ -270,7 +270,7 @@ namespace Keyence.VkViewer.RemoteOperation.Client
             }
             catch (CommunicationException)
             {
-                return VK_Result.ConnectionError;
+                return VK_Result.CommunicationFailed;
             }
             catch (TimeoutException)
             {
@@ -278,7 +278,7 @@ namespace Keyence.VkViewer.RemoteOperation.Client
             }
             catch (Exception)
             {
-                return VK_Result.Failure;
+                return VK_Result.Fail;
             }
         }
 
@@ -299,7 +299,7 @@ namespace Keyence.VkViewer.RemoteOperation.Client
             }
             catch (CommunicationException)
             {
-                return VK_Result.ConnectionError;
+                return VK_Result.CommunicationFailed;
             }
             catch (TimeoutException)
             {
@@ -307,7 +307,7 @@ namespace Keyence.VkViewer.RemoteOperation.Client
             }
             catch (Exception)
             {
-                return VK_Result.Failure;
+                return VK_Result.Fail;
             }
         }
 
@@ -325,7 +325,7 @@ namespace Keyence.VkViewer.RemoteOperation.Client
             }
             catch (CommunicationException)
             {
-                return VK_Result.ConnectionError;
+                return VK_Result.CommunicationFailed;
             }
             catch (TimeoutException)
             {
@@ -333,7 +333,7 @@ namespace Keyence.VkViewer.RemoteOperation.Client
             }
             catch (Exception)
             {
-                return VK_Result.Failure;
+                return VK_Result.Fail;
             }
         }
 
@@ -351,7 +351,7 @@ namespace Keyence.VkViewer.RemoteOperation.Client
             }
             catch (CommunicationException)
             {
-                return VK_Result.ConnectionError;
+                return VK_Result.CommunicationFailed;
             }
             catch (TimeoutException)
             {
@@ -359,7 +359,7 @@ namespace Keyence.VkViewer.RemoteOperation.Client
             }
             catch (Exception)
             {
-                return VK_Result.Failure;
+                return VK_Result.Fail;
             }
         }
 
@@ -377,7 +377,7 @@ namespace Keyence.VkViewer.RemoteOperation.Client
             }
             catch (CommunicationException)
             {
-                return VK_Result.ConnectionError;
+                return VK_Result.CommunicationFailed;
             }
             catch (TimeoutException)
             {
@@ -385,7 +385,7 @@ namespace Keyence.VkViewer.RemoteOperation.Client
             }
             catch (Exception)
             {
-                return VK_Result.Failure;
+                return VK_Result.Fail;
             }
         }
 
@@ -400,12 +400,12 @@ namespace Keyence.VkViewer.RemoteOperation.Client
             try
             {
                 // Cancel goes through the same channel as the operation it cancels. If the
-                // connection is broken, it reports ConnectionError and nothing is cancelled.
+                // connection is broken, it reports CommunicationFailed and nothing is cancelled.
                 return _service.Cancel();
             }
             catch (CommunicationException)
             {
-                return VK_Result.ConnectionError;
+                return VK_Result.CommunicationFailed;
             }
             catch (TimeoutException)
             {
@@ -413,7 +413,7 @@ namespace Keyence.VkViewer.RemoteOperation.Client
             }
             catch (Exception)
             {
-                return VK_Result.Failure;
+                return VK_Result.Fail;
             }
         }
 
@@ -438,7 +438,7 @@ namespace Keyence.VkViewer.RemoteOperation.Client
             catch (CommunicationException)
             {
                 value = false;
-                return VK_Result.ConnectionError;
+                return VK_Result.CommunicationFailed;
             }
             catch (TimeoutException)
             {
@@ -448,7 +448,7 @@ namespace Keyence.VkViewer.RemoteOperation.Client
             catch (Exception)
             {
                 value = false;
-                return VK_Result.Failure;
+                return VK_Result.Fail;
             }
         }
 
@@ -472,20 +472,20 @@ namespace Keyence.VkViewer.RemoteOperation.Client
             }
             catch (CommunicationException)
             {
-                // On every failure path the code reads ErrorCode.Success even though nothing was
+                // On every failure path the code reads ErrorCode.None even though nothing was
                 // retrieved. Callers must check the returned VK_Result before trusting the code.
-                value = Communication.Parameters.ErrorCode.Success;
-                return VK_Result.ConnectionError;
+                value = Communication.Parameters.ErrorCode.None;
+                return VK_Result.CommunicationFailed;
             }
             catch (TimeoutException)
             {
-                value = Communication.Parameters.ErrorCode.Success;
+                value = Communication.Parameters.ErrorCode.None;
                 return VK_Result.Timeout;
             }
             catch (Exception)
             {
-                value = Communication.Parameters.ErrorCode.Success;
-                return VK_Result.Failure;
+                value = Communication.Parameters.ErrorCode.None;
+                return VK_Result.Fail;
             }
         }
         /// <summary>
@@ -541,7 +541,7 @@ namespace Keyence.VkViewer.RemoteOperation.Client
             }
             catch (CommunicationException)
             {
-                return VK_Result.ConnectionError;
+                return VK_Result.CommunicationFailed;
             }
             catch (TimeoutException)
             {
@@ -549,7 +549,7 @@ namespace Keyence.VkViewer.RemoteOperation.Client
             }
             catch (Exception)
             {
-                return VK_Result.Failure;
+                return VK_Result.Fail;
             }
         }
 
@@ -604,7 +604,7 @@ namespace Keyence.VkViewer.RemoteOperation.Client
             }
             catch (CommunicationException)
             {
-                return VK_Result.ConnectionError;
+                return VK_Result.CommunicationFailed;
             }
             catch (TimeoutException)
             {
@@ -612,7 +612,7 @@ namespace Keyence.VkViewer.RemoteOperation.Client
             }
             catch (Exception)
             {
-                return VK_Result.Failure;
+                return VK_Result.Fail;
             }
         }
 
@@ -649,7 +649,7 @@ namespace Keyence.VkViewer.RemoteOperation.Client
             }
             catch (CommunicationException)
             {
-                return VK_Result.ConnectionError;
+                return VK_Result.CommunicationFailed;
             }
             catch (TimeoutException)
             {
@@ -657,7 +657,7 @@ namespace Keyence.VkViewer.RemoteOperation.Client
             }
             catch (Exception)
             {
-                return VK_Result.Failure;
+                return VK_Result.Fail;
             }
         }
     }

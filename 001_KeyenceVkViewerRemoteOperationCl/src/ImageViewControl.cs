@@ -37,8 +37,8 @@ namespace Keyence.VkViewer.RemoteOperation.Client
         /// </returns>
         public VK_Result GetViewType(out Communication.Parameters.ViewType value)
         {
-            // Every wrapper in this class maps CommunicationException to ConnectionError,
-            // TimeoutException to Timeout, and any other exception to Failure.
+            // Every wrapper in this class maps CommunicationException to CommunicationFailed,
+            // TimeoutException to Timeout, and any other exception to Fail.
             try
             {
                 // A local receives the view type, so the out parameter is assigned only after the
@@ -53,7 +53,7 @@ namespace Keyence.VkViewer.RemoteOperation.Client
                 // On failure the value falls back to ViewType.Live. That is indistinguishable from
                 // a real Live answer unless the result code is checked.
                 value = Communication.Parameters.ViewType.Live;
-                return VK_Result.ConnectionError;
+                return VK_Result.CommunicationFailed;
             }
             catch (TimeoutException)
             {
@@ -63,7 +63,7 @@ namespace Keyence.VkViewer.RemoteOperation.Client
             catch (Exception)
             {
                 value = Communication.Parameters.ViewType.Live;
-                return VK_Result.Failure;
+                return VK_Result.Fail;
             }
         }
 
@@ -84,7 +84,7 @@ namespace Keyence.VkViewer.RemoteOperation.Client
             }
             catch (CommunicationException)
             {
-                return VK_Result.ConnectionError;
+                return VK_Result.CommunicationFailed;
             }
             catch (TimeoutException)
             {
@@ -92,7 +92,7 @@ namespace Keyence.VkViewer.RemoteOperation.Client
             }
             catch (Exception)
             {
-                return VK_Result.Failure;
+                return VK_Result.Fail;
             }
         }
 
@@ -111,7 +111,7 @@ namespace Keyence.VkViewer.RemoteOperation.Client
             }
             catch (CommunicationException)
             {
-                return VK_Result.ConnectionError;
+                return VK_Result.CommunicationFailed;
             }
             catch (TimeoutException)
             {
@@ -119,7 +119,7 @@ namespace Keyence.VkViewer.RemoteOperation.Client
             }
             catch (Exception)
             {
-                return VK_Result.Failure;
+                return VK_Result.Fail;
             }
         }
 
@@ -138,7 +138,7 @@ namespace Keyence.VkViewer.RemoteOperation.Client
             }
             catch (CommunicationException)
             {
-                return VK_Result.ConnectionError;
+                return VK_Result.CommunicationFailed;
             }
             catch (TimeoutException)
             {
@@ -146,7 +146,7 @@ namespace Keyence.VkViewer.RemoteOperation.Client
             }
             catch (Exception)
             {
-                return VK_Result.Failure;
+                return VK_Result.Fail;
             }
         }
 
@@ -165,7 +165,7 @@ namespace Keyence.VkViewer.RemoteOperation.Client
             }
             catch (CommunicationException)
             {
-                return VK_Result.ConnectionError;
+                return VK_Result.CommunicationFailed;
             }
             catch (TimeoutException)
             {
@@ -173,7 +173,7 @@ namespace Keyence.VkViewer.RemoteOperation.Client
             }
             catch (Exception)
             {
-                return VK_Result.Failure;
+                return VK_Result.Fail;
             }
         }
 
@@ -194,7 +194,7 @@ namespace Keyence.VkViewer.RemoteOperation.Client
             }
             catch (CommunicationException)
             {
-                return VK_Result.ConnectionError;
+                return VK_Result.CommunicationFailed;
             }
             catch (TimeoutException)
             {
@@ -202,7 +202,7 @@ namespace Keyence.VkViewer.RemoteOperation.Client
             }
             catch (Exception)
             {
-                return VK_Result.Failure;
+                return VK_Result.Fail;
             }
         }
 
@@ -226,7 +226,7 @@ namespace Keyence.VkViewer.RemoteOperation.Client
                 // Size.Empty (0 x 0) marks a failed query. Callers should check the result code
                 // rather than test for a zero size.
                 size = Size.Empty;
-                return VK_Result.ConnectionError;
+                return VK_Result.CommunicationFailed;
             }
             catch (TimeoutException)
             {
@@ -236,7 +236,7 @@ namespace Keyence.VkViewer.RemoteOperation.Client
             catch (Exception)
             {
                 size = Size.Empty;
-                return VK_Result.Failure;
+                return VK_Result.Fail;
             }
         }
 
@@ -254,7 +254,7 @@ namespace Keyence.VkViewer.RemoteOperation.Client
             }
             catch (CommunicationException)
             {
-                return VK_Result.ConnectionError;
+                return VK_Result.CommunicationFailed;
             }
             catch (TimeoutException)
             {
@@ -262,7 +262,7 @@ namespace Keyence.VkViewer.RemoteOperation.Client
             }
             catch (Exception)
             {
-                return VK_Result.Failure;
+                return VK_Result.Fail;
             }
         }
     }

@@ -49,7 +49,7 @@ namespace Keyence.VkViewer.RemoteOperation.Client
                 // On failure the position falls back to RevolverLocation.Unknown. Check the result
                 // code to tell a failed query from a real Unknown answer.
                 value = Communication.Parameters.RevolverLocation.Unknown;
-                return VK_Result.ConnectionError;
+                return VK_Result.CommunicationFailed;
             }
             catch (TimeoutException)
             {
@@ -59,7 +59,7 @@ namespace Keyence.VkViewer.RemoteOperation.Client
             catch (Exception)
             {
                 value = Communication.Parameters.RevolverLocation.Unknown;
-                return VK_Result.Failure;
+                return VK_Result.Fail;
             }
         }
 
@@ -85,7 +85,7 @@ namespace Keyence.VkViewer.RemoteOperation.Client
             {
                 // On every failure path the lens information is null.
                 value = null;
-                return VK_Result.ConnectionError;
+                return VK_Result.CommunicationFailed;
             }
             catch (TimeoutException)
             {
@@ -95,7 +95,7 @@ namespace Keyence.VkViewer.RemoteOperation.Client
             catch (Exception)
             {
                 value = null;
-                return VK_Result.Failure;
+                return VK_Result.Fail;
             }
         }
 
@@ -121,7 +121,7 @@ namespace Keyence.VkViewer.RemoteOperation.Client
             catch (CommunicationException)
             {
                 value = null;
-                return VK_Result.ConnectionError;
+                return VK_Result.CommunicationFailed;
             }
             catch (TimeoutException)
             {
@@ -131,7 +131,7 @@ namespace Keyence.VkViewer.RemoteOperation.Client
             catch (Exception)
             {
                 value = null;
-                return VK_Result.Failure;
+                return VK_Result.Fail;
             }
         }
 
@@ -150,7 +150,7 @@ namespace Keyence.VkViewer.RemoteOperation.Client
             }
             catch (CommunicationException)
             {
-                return VK_Result.ConnectionError;
+                return VK_Result.CommunicationFailed;
             }
             catch (TimeoutException)
             {
@@ -158,7 +158,7 @@ namespace Keyence.VkViewer.RemoteOperation.Client
             }
             catch (Exception)
             {
-                return VK_Result.Failure;
+                return VK_Result.Fail;
             }
         }
 
@@ -180,7 +180,7 @@ namespace Keyence.VkViewer.RemoteOperation.Client
             catch (CommunicationException)
             {
                 isSpectrometryAdaptorConnected = false;
-                return VK_Result.ConnectionError;
+                return VK_Result.CommunicationFailed;
             }
             catch (TimeoutException)
             {
@@ -190,7 +190,7 @@ namespace Keyence.VkViewer.RemoteOperation.Client
             catch (Exception)
             {
                 isSpectrometryAdaptorConnected = false;
-                return VK_Result.Failure;
+                return VK_Result.Fail;
             }
         }
 
@@ -213,7 +213,7 @@ namespace Keyence.VkViewer.RemoteOperation.Client
             catch (CommunicationException)
             {
                 isRingIlluminationAttached = false;
-                return VK_Result.ConnectionError;
+                return VK_Result.CommunicationFailed;
             }
             catch (TimeoutException)
             {
@@ -223,7 +223,7 @@ namespace Keyence.VkViewer.RemoteOperation.Client
             catch (Exception)
             {
                 isRingIlluminationAttached = false;
-                return VK_Result.Failure;
+                return VK_Result.Fail;
             }
         }
     }

@@ -24,7 +24,7 @@ namespace Keyence.VkViewer.RemoteOperation.Client
                 LightParameterProxy proxy;
                 // The proxy is converted whatever result the service reports. If the service
                 // returns an error together with a null proxy, the conversion throws and the call
-                // ends as Gen_ERROR_BE_API_INFO.
+                // ends as Fail.
                 var result = _service.GetLightParameter(out proxy);
                 value = proxy.ToClient();
                 return result;
@@ -34,17 +34,17 @@ namespace Keyence.VkViewer.RemoteOperation.Client
                 // On any failure the out value is null, so callers must test the result before
                 // using it.
                 value = null;
-                return VK_Result.Gen_ERROR_SOAP;
+                return VK_Result.CommunicationFailed;
             }
             catch(TimeoutException)
             {
                 value = null;
-                return VK_Result.Gen_ERROR_BE_TIMEOUT;
+                return VK_Result.Timeout;
             }
             catch(Exception)
             {
                 value = null;
-                return VK_Result.Gen_ERROR_BE_API_INFO;
+                return VK_Result.Fail;
             }
         }
 
@@ -53,20 +53,20 @@ namespace Keyence.VkViewer.RemoteOperation.Client
             try
             {
                 // A null value throws inside ToProxy before the service is reached, and the call
-                // returns Gen_ERROR_BE_API_INFO.
+                // returns Fail.
                 return _service.SetLightParameter(value.ToProxy());
             }
             catch(System.ServiceModel.CommunicationException)
             {
-                return VK_Result.Gen_ERROR_SOAP;
+                return VK_Result.CommunicationFailed;
             }
             catch(TimeoutException)
             {
-                return VK_Result.Gen_ERROR_BE_TIMEOUT;
+                return VK_Result.Timeout;
             }
             catch(Exception)
             {
-                return VK_Result.Gen_ERROR_BE_API_INFO;
+                return VK_Result.Fail;
             }
         }
     }

@@ -31,22 +31,22 @@ namespace Keyence.VkViewer.RemoteOperation.Client
             catch(System.ServiceModel.CommunicationException)
             {
                 convertedImage = null;
-                return VK_Result.Gen_ERROR_SOAP;
+                return VK_Result.CommunicationFailed;
             }
             catch(TimeoutException)
             {
                 convertedImage = null;
-                return VK_Result.Gen_ERROR_BE_TIMEOUT;
+                return VK_Result.Timeout;
             }
             catch(NotSupportedException)
             {
                 convertedImage = null;
-                return VK_Result.Capture_ERR_OPERATE;
+                return VK_Result.NotSupported;
             }
             catch(Exception)
             {
                 convertedImage = null;
-                return VK_Result.Gen_ERROR_BE_API_INFO;
+                return VK_Result.Fail;
             }
         }
     }

@@ -24,7 +24,7 @@ namespace Keyence.VkViewer.RemoteOperation.Client
         public MeasureParameterControl(IRemoteOperationControlModel service)
         {
             // The argument is stored without a null check. If it is null, each call throws inside
-            // its try block and comes back as VK_Result.ERROR.
+            // its try block and comes back as VK_Result.Fail.
             this._service = service;
         }
 
@@ -53,8 +53,8 @@ namespace Keyence.VkViewer.RemoteOperation.Client
                 // before trusting this value.
                 value = default(ScanMode);
                 // In WCF, FaultException derives from CommunicationException, so faults sent back
-                // by the service also end up here as ERROR_SERVER rather than ERROR.
-                return VK_Result.ERROR_SERVER;
+                // by the service also end up here as CommunicationFailed rather than Fail.
+                return VK_Result.CommunicationFailed;
             }
             catch (TimeoutException)
             {
@@ -62,14 +62,14 @@ namespace Keyence.VkViewer.RemoteOperation.Client
                 // clauses do not overlap. Either could come first, but both must come before the
                 // bare catch.
                 value = default(ScanMode);
-                return VK_Result.ERROR_TIMEOUT;
+                return VK_Result.Timeout;
             }
             catch
             {
                 // The bare catch handles anything else, including non-CLS exceptions. No exception
                 // ever escapes these wrappers.
                 value = default(ScanMode);
-                return VK_Result.ERROR;
+                return VK_Result.Fail;
             }
         }
 
@@ -92,15 +92,15 @@ namespace Keyence.VkViewer.RemoteOperation.Client
             }
             catch (CommunicationException)
             {
-                return VK_Result.ERROR_SERVER;
+                return VK_Result.CommunicationFailed;
             }
             catch (TimeoutException)
             {
-                return VK_Result.ERROR_TIMEOUT;
+                return VK_Result.Timeout;
             }
             catch
             {
-                return VK_Result.ERROR;
+                return VK_Result.Fail;
             }
         }
 
@@ -124,17 +124,17 @@ namespace Keyence.VkViewer.RemoteOperation.Client
             catch (CommunicationException)
             {
                 value = 0;
-                return VK_Result.ERROR_SERVER;
+                return VK_Result.CommunicationFailed;
             }
             catch (TimeoutException)
             {
                 value = 0;
-                return VK_Result.ERROR_TIMEOUT;
+                return VK_Result.Timeout;
             }
             catch
             {
                 value = 0;
-                return VK_Result.ERROR;
+                return VK_Result.Fail;
             }
         }
 
@@ -155,17 +155,17 @@ namespace Keyence.VkViewer.RemoteOperation.Client
             catch (CommunicationException)
             {
                 value = 0;
-                return VK_Result.ERROR_SERVER;
+                return VK_Result.CommunicationFailed;
             }
             catch (TimeoutException)
             {
                 value = 0;
-                return VK_Result.ERROR_TIMEOUT;
+                return VK_Result.Timeout;
             }
             catch
             {
                 value = 0;
-                return VK_Result.ERROR;
+                return VK_Result.Fail;
             }
         }
 
@@ -187,17 +187,17 @@ namespace Keyence.VkViewer.RemoteOperation.Client
             catch (CommunicationException)
             {
                 value = default(RpdPreference);
-                return VK_Result.ERROR_SERVER;
+                return VK_Result.CommunicationFailed;
             }
             catch (TimeoutException)
             {
                 value = default(RpdPreference);
-                return VK_Result.ERROR_TIMEOUT;
+                return VK_Result.Timeout;
             }
             catch
             {
                 value = default(RpdPreference);
-                return VK_Result.ERROR;
+                return VK_Result.Fail;
             }
         }
 
@@ -217,17 +217,17 @@ namespace Keyence.VkViewer.RemoteOperation.Client
             catch (CommunicationException)
             {
                 value = default(OpticalZoom);
-                return VK_Result.ERROR_SERVER;
+                return VK_Result.CommunicationFailed;
             }
             catch (TimeoutException)
             {
                 value = default(OpticalZoom);
-                return VK_Result.ERROR_TIMEOUT;
+                return VK_Result.Timeout;
             }
             catch
             {
                 value = default(OpticalZoom);
-                return VK_Result.ERROR;
+                return VK_Result.Fail;
             }
         }
 
@@ -247,17 +247,17 @@ namespace Keyence.VkViewer.RemoteOperation.Client
             catch (CommunicationException)
             {
                 value = default(MeasurementMode);
-                return VK_Result.ERROR_SERVER;
+                return VK_Result.CommunicationFailed;
             }
             catch (TimeoutException)
             {
                 value = default(MeasurementMode);
-                return VK_Result.ERROR_TIMEOUT;
+                return VK_Result.Timeout;
             }
             catch
             {
                 value = default(MeasurementMode);
-                return VK_Result.ERROR;
+                return VK_Result.Fail;
             }
         }
         /// <summary>
@@ -281,17 +281,17 @@ namespace Keyence.VkViewer.RemoteOperation.Client
             catch (CommunicationException)
             {
                 value = default(LaserPitch);
-                return VK_Result.ERROR_SERVER;
+                return VK_Result.CommunicationFailed;
             }
             catch (TimeoutException)
             {
                 value = default(LaserPitch);
-                return VK_Result.ERROR_TIMEOUT;
+                return VK_Result.Timeout;
             }
             catch
             {
                 value = default(LaserPitch);
-                return VK_Result.ERROR;
+                return VK_Result.Fail;
             }
         }
 
@@ -314,17 +314,17 @@ namespace Keyence.VkViewer.RemoteOperation.Client
                 // MeasurementAlgorithm.ZCorrectedLaser, rather than default(MeasurementAlgorithm).
                 // Changing this alters what callers see on failure.
                 value = MeasurementAlgorithm.ZCorrectedLaser;
-                return VK_Result.ERROR_SERVER;
+                return VK_Result.CommunicationFailed;
             }
             catch (TimeoutException)
             {
                 value = MeasurementAlgorithm.ZCorrectedLaser;
-                return VK_Result.ERROR_TIMEOUT;
+                return VK_Result.Timeout;
             }
             catch
             {
                 value = MeasurementAlgorithm.ZCorrectedLaser;
-                return VK_Result.ERROR;
+                return VK_Result.Fail;
             }
         }
 
@@ -346,17 +346,17 @@ namespace Keyence.VkViewer.RemoteOperation.Client
             catch (CommunicationException)
             {
                 value = default(CameraPitch);
-                return VK_Result.ERROR_SERVER;
+                return VK_Result.CommunicationFailed;
             }
             catch (TimeoutException)
             {
                 value = default(CameraPitch);
-                return VK_Result.ERROR_TIMEOUT;
+                return VK_Result.Timeout;
             }
             catch
             {
                 value = default(CameraPitch);
-                return VK_Result.ERROR;
+                return VK_Result.Fail;
             }
         }
 
@@ -376,17 +376,17 @@ namespace Keyence.VkViewer.RemoteOperation.Client
             catch (CommunicationException)
             {
                 value = default(LaserMeasurementSize);
-                return VK_Result.ERROR_SERVER;
+                return VK_Result.CommunicationFailed;
             }
             catch (TimeoutException)
             {
                 value = default(LaserMeasurementSize);
-                return VK_Result.ERROR_TIMEOUT;
+                return VK_Result.Timeout;
             }
             catch
             {
                 value = default(LaserMeasurementSize);
-                return VK_Result.ERROR;
+                return VK_Result.Fail;
             }
         }
 
@@ -406,17 +406,17 @@ namespace Keyence.VkViewer.RemoteOperation.Client
             catch (CommunicationException)
             {
                 value = default(MeasurementSize);
-                return VK_Result.ERROR_SERVER;
+                return VK_Result.CommunicationFailed;
             }
             catch (TimeoutException)
             {
                 value = default(MeasurementSize);
-                return VK_Result.ERROR_TIMEOUT;
+                return VK_Result.Timeout;
             }
             catch
             {
                 value = default(MeasurementSize);
-                return VK_Result.ERROR;
+                return VK_Result.Fail;
             }
         }
 
@@ -436,17 +436,17 @@ namespace Keyence.VkViewer.RemoteOperation.Client
             catch (CommunicationException)
             {
                 value = default(ScanQuality);
-                return VK_Result.ERROR_SERVER;
+                return VK_Result.CommunicationFailed;
             }
             catch (TimeoutException)
             {
                 value = default(ScanQuality);
-                return VK_Result.ERROR_TIMEOUT;
+                return VK_Result.Timeout;
             }
             catch
             {
                 value = default(ScanQuality);
-                return VK_Result.ERROR;
+                return VK_Result.Fail;
             }
         }
 
@@ -466,17 +466,17 @@ namespace Keyence.VkViewer.RemoteOperation.Client
             catch (CommunicationException)
             {
                 value = default(CameraMeasurementSize);
-                return VK_Result.ERROR_SERVER;
+                return VK_Result.CommunicationFailed;
             }
             catch (TimeoutException)
             {
                 value = default(CameraMeasurementSize);
-                return VK_Result.ERROR_TIMEOUT;
+                return VK_Result.Timeout;
             }
             catch
             {
                 value = default(CameraMeasurementSize);
-                return VK_Result.ERROR;
+                return VK_Result.Fail;
             }
         }
 
@@ -498,17 +498,17 @@ namespace Keyence.VkViewer.RemoteOperation.Client
             catch (CommunicationException)
             {
                 value = 0;
-                return VK_Result.ERROR_SERVER;
+                return VK_Result.CommunicationFailed;
             }
             catch (TimeoutException)
             {
                 value = 0;
-                return VK_Result.ERROR_TIMEOUT;
+                return VK_Result.Timeout;
             }
             catch
             {
                 value = 0;
-                return VK_Result.ERROR;
+                return VK_Result.Fail;
             }
         }
 
@@ -530,17 +530,17 @@ namespace Keyence.VkViewer.RemoteOperation.Client
             catch (CommunicationException)
             {
                 value = default(LaserNdFilter);
-                return VK_Result.ERROR_SERVER;
+                return VK_Result.CommunicationFailed;
             }
             catch (TimeoutException)
             {
                 value = default(LaserNdFilter);
-                return VK_Result.ERROR_TIMEOUT;
+                return VK_Result.Timeout;
             }
             catch
             {
                 value = default(LaserNdFilter);
-                return VK_Result.ERROR;
+                return VK_Result.Fail;
             }
         }
 
@@ -562,17 +562,17 @@ namespace Keyence.VkViewer.RemoteOperation.Client
             catch (CommunicationException)
             {
                 value = 0;
-                return VK_Result.ERROR_SERVER;
+                return VK_Result.CommunicationFailed;
             }
             catch (TimeoutException)
             {
                 value = 0;
-                return VK_Result.ERROR_TIMEOUT;
+                return VK_Result.Timeout;
             }
             catch
             {
                 value = 0;
-                return VK_Result.ERROR;
+                return VK_Result.Fail;
             }
         }
 
@@ -594,17 +594,17 @@ namespace Keyence.VkViewer.RemoteOperation.Client
             catch (CommunicationException)
             {
                 value = default(LaserNdFilter);
-                return VK_Result.ERROR_SERVER;
+                return VK_Result.CommunicationFailed;
             }
             catch (TimeoutException)
             {
                 value = default(LaserNdFilter);
-                return VK_Result.ERROR_TIMEOUT;
+                return VK_Result.Timeout;
             }
             catch
             {
                 value = default(LaserNdFilter);
-                return VK_Result.ERROR;
+                return VK_Result.Fail;
             }
         }
 
@@ -624,17 +624,17 @@ namespace Keyence.VkViewer.RemoteOperation.Client
             catch (CommunicationException)
             {
                 value = 0;
-                return VK_Result.ERROR_SERVER;
+                return VK_Result.CommunicationFailed;
             }
             catch (TimeoutException)
             {
                 value = 0;
-                return VK_Result.ERROR_TIMEOUT;
+                return VK_Result.Timeout;
             }
             catch
             {
                 value = 0;
-                return VK_Result.ERROR;
+                return VK_Result.Fail;
             }
         }
 
@@ -654,17 +654,17 @@ namespace Keyence.VkViewer.RemoteOperation.Client
             catch (CommunicationException)
             {
                 value = 0.0;
-                return VK_Result.ERROR_SERVER;
+                return VK_Result.CommunicationFailed;
             }
             catch (TimeoutException)
             {
                 value = 0.0;
-                return VK_Result.ERROR_TIMEOUT;
+                return VK_Result.Timeout;
             }
             catch
             {
                 value = 0.0;
-                return VK_Result.ERROR;
+                return VK_Result.Fail;
             }
         }
 
@@ -684,17 +684,17 @@ namespace Keyence.VkViewer.RemoteOperation.Client
             catch (CommunicationException)
             {
                 value = 0;
-                return VK_Result.ERROR_SERVER;
+                return VK_Result.CommunicationFailed;
             }
             catch (TimeoutException)
             {
                 value = 0;
-                return VK_Result.ERROR_TIMEOUT;
+                return VK_Result.Timeout;
             }
             catch
             {
                 value = 0;
-                return VK_Result.ERROR;
+                return VK_Result.Fail;
             }
         }
 
@@ -714,17 +714,17 @@ namespace Keyence.VkViewer.RemoteOperation.Client
             catch (CommunicationException)
             {
                 value = false;
-                return VK_Result.ERROR_SERVER;
+                return VK_Result.CommunicationFailed;
             }
             catch (TimeoutException)
             {
                 value = false;
-                return VK_Result.ERROR_TIMEOUT;
+                return VK_Result.Timeout;
             }
             catch
             {
                 value = false;
-                return VK_Result.ERROR;
+                return VK_Result.Fail;
             }
         }
 
@@ -744,17 +744,17 @@ namespace Keyence.VkViewer.RemoteOperation.Client
             catch (CommunicationException)
             {
                 value = default(DoubleScanEnabled);
-                return VK_Result.ERROR_SERVER;
+                return VK_Result.CommunicationFailed;
             }
             catch (TimeoutException)
             {
                 value = default(DoubleScanEnabled);
-                return VK_Result.ERROR_TIMEOUT;
+                return VK_Result.Timeout;
             }
             catch
             {
                 value = default(DoubleScanEnabled);
-                return VK_Result.ERROR;
+                return VK_Result.Fail;
             }
         }
 
@@ -774,17 +774,17 @@ namespace Keyence.VkViewer.RemoteOperation.Client
             catch (CommunicationException)
             {
                 mode = default(SmartHdrMode);
-                return VK_Result.ERROR_SERVER;
+                return VK_Result.CommunicationFailed;
             }
             catch (TimeoutException)
             {
                 mode = default(SmartHdrMode);
-                return VK_Result.ERROR_TIMEOUT;
+                return VK_Result.Timeout;
             }
             catch
             {
                 mode = default(SmartHdrMode);
-                return VK_Result.ERROR;
+                return VK_Result.Fail;
             }
         }
 
@@ -804,17 +804,17 @@ namespace Keyence.VkViewer.RemoteOperation.Client
             catch (CommunicationException)
             {
                 exposure = 0;
-                return VK_Result.ERROR_SERVER;
+                return VK_Result.CommunicationFailed;
             }
             catch (TimeoutException)
             {
                 exposure = 0;
-                return VK_Result.ERROR_TIMEOUT;
+                return VK_Result.Timeout;
             }
             catch
             {
                 exposure = 0;
-                return VK_Result.ERROR;
+                return VK_Result.Fail;
             }
         }
 
@@ -834,17 +834,17 @@ namespace Keyence.VkViewer.RemoteOperation.Client
             catch (CommunicationException)
             {
                 samplingCount = 0;
-                return VK_Result.ERROR_SERVER;
+                return VK_Result.CommunicationFailed;
             }
             catch (TimeoutException)
             {
                 samplingCount = 0;
-                return VK_Result.ERROR_TIMEOUT;
+                return VK_Result.Timeout;
             }
             catch
             {
                 samplingCount = 0;
-                return VK_Result.ERROR;
+                return VK_Result.Fail;
             }
         }
 
@@ -862,17 +862,17 @@ namespace Keyence.VkViewer.RemoteOperation.Client
             catch (CommunicationException)
             {
                 value = false;
-                return VK_Result.ERROR_SERVER;
+                return VK_Result.CommunicationFailed;
             }
             catch (TimeoutException)
             {
                 value = false;
-                return VK_Result.ERROR_TIMEOUT;
+                return VK_Result.Timeout;
             }
             catch
             {
                 value = false;
-                return VK_Result.ERROR;
+                return VK_Result.Fail;
             }
         }
 
@@ -892,17 +892,17 @@ namespace Keyence.VkViewer.RemoteOperation.Client
             catch (CommunicationException)
             {
                 value = default(LayerAdjustFilter);
-                return VK_Result.ERROR_SERVER;
+                return VK_Result.CommunicationFailed;
             }
             catch (TimeoutException)
             {
                 value = default(LayerAdjustFilter);
-                return VK_Result.ERROR_TIMEOUT;
+                return VK_Result.Timeout;
             }
             catch
             {
                 value = default(LayerAdjustFilter);
-                return VK_Result.ERROR;
+                return VK_Result.Fail;
             }
         }
 
@@ -922,17 +922,17 @@ namespace Keyence.VkViewer.RemoteOperation.Client
             catch (CommunicationException)
             {
                 sensitivity = 0;
-                return VK_Result.ERROR_SERVER;
+                return VK_Result.CommunicationFailed;
             }
             catch (TimeoutException)
             {
                 sensitivity = 0;
-                return VK_Result.ERROR_TIMEOUT;
+                return VK_Result.Timeout;
             }
             catch
             {
                 sensitivity = 0;
-                return VK_Result.ERROR;
+                return VK_Result.Fail;
             }
         }
 
@@ -954,17 +954,17 @@ namespace Keyence.VkViewer.RemoteOperation.Client
                 // The fallback here is 100, not 0. A caller that ignores the result code will get
                 // 100 on any failure.
                 peakDetectLevelMargin = 100;
-                return VK_Result.ERROR_SERVER;
+                return VK_Result.CommunicationFailed;
             }
             catch (TimeoutException)
             {
                 peakDetectLevelMargin = 100;
-                return VK_Result.ERROR_TIMEOUT;
+                return VK_Result.Timeout;
             }
             catch
             {
                 peakDetectLevelMargin = 100;
-                return VK_Result.ERROR;
+                return VK_Result.Fail;
             }
         }
 
@@ -984,17 +984,17 @@ namespace Keyence.VkViewer.RemoteOperation.Client
             catch (CommunicationException)
             {
                 value = 0;
-                return VK_Result.ERROR_SERVER;
+                return VK_Result.CommunicationFailed;
             }
             catch (TimeoutException)
             {
                 value = 0;
-                return VK_Result.ERROR_TIMEOUT;
+                return VK_Result.Timeout;
             }
             catch
             {
                 value = 0;
-                return VK_Result.ERROR;
+                return VK_Result.Fail;
             }
         }
 
@@ -1016,17 +1016,17 @@ namespace Keyence.VkViewer.RemoteOperation.Client
                 // Byte fallback of 0 lies inside the documented 0 to 255 target range, so it
                 // cannot be recognised as a failure without the result code.
                 value = 0;
-                return VK_Result.ERROR_SERVER;
+                return VK_Result.CommunicationFailed;
             }
             catch (TimeoutException)
             {
                 value = 0;
-                return VK_Result.ERROR_TIMEOUT;
+                return VK_Result.Timeout;
             }
             catch
             {
                 value = 0;
-                return VK_Result.ERROR;
+                return VK_Result.Fail;
             }
         }
 
@@ -1046,17 +1046,17 @@ namespace Keyence.VkViewer.RemoteOperation.Client
             catch (CommunicationException)
             {
                 value = 0;
-                return VK_Result.ERROR_SERVER;
+                return VK_Result.CommunicationFailed;
             }
             catch (TimeoutException)
             {
                 value = 0;
-                return VK_Result.ERROR_TIMEOUT;
+                return VK_Result.Timeout;
             }
             catch
             {
                 value = 0;
-                return VK_Result.ERROR;
+                return VK_Result.Fail;
             }
         }
 
@@ -1076,17 +1076,17 @@ namespace Keyence.VkViewer.RemoteOperation.Client
             catch (CommunicationException)
             {
                 db = 0;
-                return VK_Result.ERROR_SERVER;
+                return VK_Result.CommunicationFailed;
             }
             catch (TimeoutException)
             {
                 db = 0;
-                return VK_Result.ERROR_TIMEOUT;
+                return VK_Result.Timeout;
             }
             catch
             {
                 db = 0;
-                return VK_Result.ERROR;
+                return VK_Result.Fail;
             }
         }
 
@@ -1106,17 +1106,17 @@ namespace Keyence.VkViewer.RemoteOperation.Client
             catch (CommunicationException)
             {
                 autoSaturateAdjust = false;
-                return VK_Result.ERROR_SERVER;
+                return VK_Result.CommunicationFailed;
             }
             catch (TimeoutException)
             {
                 autoSaturateAdjust = false;
-                return VK_Result.ERROR_TIMEOUT;
+                return VK_Result.Timeout;
             }
             catch
             {
                 autoSaturateAdjust = false;
-                return VK_Result.ERROR;
+                return VK_Result.Fail;
             }
         }
 
@@ -1136,17 +1136,17 @@ namespace Keyence.VkViewer.RemoteOperation.Client
             catch (CommunicationException)
             {
                 value = false;
-                return VK_Result.ERROR_SERVER;
+                return VK_Result.CommunicationFailed;
             }
             catch (TimeoutException)
             {
                 value = false;
-                return VK_Result.ERROR_TIMEOUT;
+                return VK_Result.Timeout;
             }
             catch
             {
                 value = false;
-                return VK_Result.ERROR;
+                return VK_Result.Fail;
             }
         }
 
@@ -1166,17 +1166,17 @@ namespace Keyence.VkViewer.RemoteOperation.Client
             catch (CommunicationException)
             {
                 value = false;
-                return VK_Result.ERROR_SERVER;
+                return VK_Result.CommunicationFailed;
             }
             catch (TimeoutException)
             {
                 value = false;
-                return VK_Result.ERROR_TIMEOUT;
+                return VK_Result.Timeout;
             }
             catch
             {
                 value = false;
-                return VK_Result.ERROR;
+                return VK_Result.Fail;
             }
         }
 
@@ -1196,17 +1196,17 @@ namespace Keyence.VkViewer.RemoteOperation.Client
             catch (CommunicationException)
             {
                 value = 0;
-                return VK_Result.ERROR_SERVER;
+                return VK_Result.CommunicationFailed;
             }
             catch (TimeoutException)
             {
                 value = 0;
-                return VK_Result.ERROR_TIMEOUT;
+                return VK_Result.Timeout;
             }
             catch
             {
                 value = 0;
-                return VK_Result.ERROR;
+                return VK_Result.Fail;
             }
         }
 
@@ -1226,7 +1226,7 @@ namespace Keyence.VkViewer.RemoteOperation.Client
                 var result = this._service.GetLaserEdgeEnhancement(out proxy);
                 // The conversion runs even when the result is non-zero. If the converter throws,
                 // for example on a null proxy, the service's code is lost and the bare catch
-                // returns ERROR.
+                // returns Fail.
                 value = LaserEdgeEnhancementConverter.ToClient(proxy);
                 return result;
             }
@@ -1235,17 +1235,17 @@ namespace Keyence.VkViewer.RemoteOperation.Client
                 // The out value is a reference type here, so failure yields null rather than a
                 // default instance.
                 value = null;
-                return VK_Result.ERROR_SERVER;
+                return VK_Result.CommunicationFailed;
             }
             catch (TimeoutException)
             {
                 value = null;
-                return VK_Result.ERROR_TIMEOUT;
+                return VK_Result.Timeout;
             }
             catch
             {
                 value = null;
-                return VK_Result.ERROR;
+                return VK_Result.Fail;
             }
         }
 
@@ -1262,17 +1262,17 @@ namespace Keyence.VkViewer.RemoteOperation.Client
             catch (CommunicationException)
             {
                 value = false;
-                return VK_Result.ERROR_SERVER;
+                return VK_Result.CommunicationFailed;
             }
             catch (TimeoutException)
             {
                 value = false;
-                return VK_Result.ERROR_TIMEOUT;
+                return VK_Result.Timeout;
             }
             catch
             {
                 value = false;
-                return VK_Result.ERROR;
+                return VK_Result.Fail;
             }
         }
 
@@ -1292,17 +1292,17 @@ namespace Keyence.VkViewer.RemoteOperation.Client
             catch (CommunicationException)
             {
                 value = default(AverageTimes);
-                return VK_Result.ERROR_SERVER;
+                return VK_Result.CommunicationFailed;
             }
             catch (TimeoutException)
             {
                 value = default(AverageTimes);
-                return VK_Result.ERROR_TIMEOUT;
+                return VK_Result.Timeout;
             }
             catch
             {
                 value = default(AverageTimes);
-                return VK_Result.ERROR;
+                return VK_Result.Fail;
             }
         }
 
@@ -1322,17 +1322,17 @@ namespace Keyence.VkViewer.RemoteOperation.Client
             catch (CommunicationException)
             {
                 value = false;
-                return VK_Result.ERROR_SERVER;
+                return VK_Result.CommunicationFailed;
             }
             catch (TimeoutException)
             {
                 value = false;
-                return VK_Result.ERROR_TIMEOUT;
+                return VK_Result.Timeout;
             }
             catch
             {
                 value = false;
-                return VK_Result.ERROR;
+                return VK_Result.Fail;
             }
         }
 
@@ -1352,17 +1352,17 @@ namespace Keyence.VkViewer.RemoteOperation.Client
             catch (CommunicationException)
             {
                 value = false;
-                return VK_Result.ERROR_SERVER;
+                return VK_Result.CommunicationFailed;
             }
             catch (TimeoutException)
             {
                 value = false;
-                return VK_Result.ERROR_TIMEOUT;
+                return VK_Result.Timeout;
             }
             catch
             {
                 value = false;
-                return VK_Result.ERROR;
+                return VK_Result.Fail;
             }
         }
 
@@ -1382,17 +1382,17 @@ namespace Keyence.VkViewer.RemoteOperation.Client
             catch (CommunicationException)
             {
                 value = false;
-                return VK_Result.ERROR_SERVER;
+                return VK_Result.CommunicationFailed;
             }
             catch (TimeoutException)
             {
                 value = false;
-                return VK_Result.ERROR_TIMEOUT;
+                return VK_Result.Timeout;
             }
             catch
             {
                 value = false;
-                return VK_Result.ERROR;
+                return VK_Result.Fail;
             }
         }
 
@@ -1412,17 +1412,17 @@ namespace Keyence.VkViewer.RemoteOperation.Client
             catch (CommunicationException)
             {
                 value = false;
-                return VK_Result.ERROR_SERVER;
+                return VK_Result.CommunicationFailed;
             }
             catch (TimeoutException)
             {
                 value = false;
-                return VK_Result.ERROR_TIMEOUT;
+                return VK_Result.Timeout;
             }
             catch
             {
                 value = false;
-                return VK_Result.ERROR;
+                return VK_Result.Fail;
             }
         }
 
@@ -1442,24 +1442,24 @@ namespace Keyence.VkViewer.RemoteOperation.Client
                 LaserImageFilterParameterProxy proxy;
                 var result = this._service.GetLaserImageFilterParameter(out proxy);
                 // The proxy is not checked for null before conversion. Any exception from the
-                // converter maps to ERROR, and the service's result code is discarded.
+                // converter maps to Fail, and the service's result code is discarded.
                 value = LaserImageFilterParameterConverter.ToClient(proxy);
                 return result;
             }
             catch (CommunicationException)
             {
                 value = null;
-                return VK_Result.ERROR_SERVER;
+                return VK_Result.CommunicationFailed;
             }
             catch (TimeoutException)
             {
                 value = null;
-                return VK_Result.ERROR_TIMEOUT;
+                return VK_Result.Timeout;
             }
             catch
             {
                 value = null;
-                return VK_Result.ERROR;
+                return VK_Result.Fail;
             }
         }
 
@@ -1480,15 +1480,15 @@ namespace Keyence.VkViewer.RemoteOperation.Client
             }
             catch (CommunicationException)
             {
-                return VK_Result.ERROR_SERVER;
+                return VK_Result.CommunicationFailed;
             }
             catch (TimeoutException)
             {
-                return VK_Result.ERROR_TIMEOUT;
+                return VK_Result.Timeout;
             }
             catch
             {
-                return VK_Result.ERROR;
+                return VK_Result.Fail;
             }
         }
 
@@ -1507,15 +1507,15 @@ namespace Keyence.VkViewer.RemoteOperation.Client
             }
             catch (CommunicationException)
             {
-                return VK_Result.ERROR_SERVER;
+                return VK_Result.CommunicationFailed;
             }
             catch (TimeoutException)
             {
-                return VK_Result.ERROR_TIMEOUT;
+                return VK_Result.Timeout;
             }
             catch
             {
-                return VK_Result.ERROR;
+                return VK_Result.Fail;
             }
         }
 
@@ -1541,15 +1541,15 @@ namespace Keyence.VkViewer.RemoteOperation.Client
             }
             catch (CommunicationException)
             {
-                return VK_Result.ERROR_SERVER;
+                return VK_Result.CommunicationFailed;
             }
             catch (TimeoutException)
             {
-                return VK_Result.ERROR_TIMEOUT;
+                return VK_Result.Timeout;
             }
             catch
             {
-                return VK_Result.ERROR;
+                return VK_Result.Fail;
             }
         }
 
@@ -1573,15 +1573,15 @@ namespace Keyence.VkViewer.RemoteOperation.Client
             }
             catch (CommunicationException)
             {
-                return VK_Result.ERROR_SERVER;
+                return VK_Result.CommunicationFailed;
             }
             catch (TimeoutException)
             {
-                return VK_Result.ERROR_TIMEOUT;
+                return VK_Result.Timeout;
             }
             catch
             {
-                return VK_Result.ERROR;
+                return VK_Result.Fail;
             }
         }
 
@@ -1603,15 +1603,15 @@ namespace Keyence.VkViewer.RemoteOperation.Client
             }
             catch (CommunicationException)
             {
-                return VK_Result.ERROR_SERVER;
+                return VK_Result.CommunicationFailed;
             }
             catch (TimeoutException)
             {
-                return VK_Result.ERROR_TIMEOUT;
+                return VK_Result.Timeout;
             }
             catch
             {
-                return VK_Result.ERROR;
+                return VK_Result.Fail;
             }
         }
 
@@ -1630,15 +1630,15 @@ namespace Keyence.VkViewer.RemoteOperation.Client
             }
             catch (CommunicationException)
             {
-                return VK_Result.ERROR_SERVER;
+                return VK_Result.CommunicationFailed;
             }
             catch (TimeoutException)
             {
-                return VK_Result.ERROR_TIMEOUT;
+                return VK_Result.Timeout;
             }
             catch
             {
-                return VK_Result.ERROR;
+                return VK_Result.Fail;
             }
         }
 
@@ -1660,15 +1660,15 @@ namespace Keyence.VkViewer.RemoteOperation.Client
             }
             catch (CommunicationException)
             {
-                return VK_Result.ERROR_SERVER;
+                return VK_Result.CommunicationFailed;
             }
             catch (TimeoutException)
             {
-                return VK_Result.ERROR_TIMEOUT;
+                return VK_Result.Timeout;
             }
             catch
             {
-                return VK_Result.ERROR;
+                return VK_Result.Fail;
             }
         }
 
@@ -1689,15 +1689,15 @@ namespace Keyence.VkViewer.RemoteOperation.Client
             }
             catch (CommunicationException)
             {
-                return VK_Result.ERROR_SERVER;
+                return VK_Result.CommunicationFailed;
             }
             catch (TimeoutException)
             {
-                return VK_Result.ERROR_TIMEOUT;
+                return VK_Result.Timeout;
             }
             catch
             {
-                return VK_Result.ERROR;
+                return VK_Result.Fail;
             }
         }
 
@@ -1716,15 +1716,15 @@ namespace Keyence.VkViewer.RemoteOperation.Client
             }
             catch (CommunicationException)
             {
-                return VK_Result.ERROR_SERVER;
+                return VK_Result.CommunicationFailed;
             }
             catch (TimeoutException)
             {
-                return VK_Result.ERROR_TIMEOUT;
+                return VK_Result.Timeout;
             }
             catch
             {
-                return VK_Result.ERROR;
+                return VK_Result.Fail;
             }
         }
 
@@ -1745,15 +1745,15 @@ namespace Keyence.VkViewer.RemoteOperation.Client
             }
             catch (CommunicationException)
             {
-                return VK_Result.ERROR_SERVER;
+                return VK_Result.CommunicationFailed;
             }
             catch (TimeoutException)
             {
-                return VK_Result.ERROR_TIMEOUT;
+                return VK_Result.Timeout;
             }
             catch
             {
-                return VK_Result.ERROR;
+                return VK_Result.Fail;
             }
         }
 
@@ -1777,15 +1777,15 @@ namespace Keyence.VkViewer.RemoteOperation.Client
             }
             catch (CommunicationException)
             {
-                return VK_Result.ERROR_SERVER;
+                return VK_Result.CommunicationFailed;
             }
             catch (TimeoutException)
             {
-                return VK_Result.ERROR_TIMEOUT;
+                return VK_Result.Timeout;
             }
             catch
             {
-                return VK_Result.ERROR;
+                return VK_Result.Fail;
             }
         }
 
@@ -1807,15 +1807,15 @@ namespace Keyence.VkViewer.RemoteOperation.Client
             }
             catch (CommunicationException)
             {
-                return VK_Result.ERROR_SERVER;
+                return VK_Result.CommunicationFailed;
             }
             catch (TimeoutException)
             {
-                return VK_Result.ERROR_TIMEOUT;
+                return VK_Result.Timeout;
             }
             catch
             {
-                return VK_Result.ERROR;
+                return VK_Result.Fail;
             }
         }
 
@@ -1837,15 +1837,15 @@ namespace Keyence.VkViewer.RemoteOperation.Client
             }
             catch (CommunicationException)
             {
-                return VK_Result.ERROR_SERVER;
+                return VK_Result.CommunicationFailed;
             }
             catch (TimeoutException)
             {
-                return VK_Result.ERROR_TIMEOUT;
+                return VK_Result.Timeout;
             }
             catch
             {
-                return VK_Result.ERROR;
+                return VK_Result.Fail;
             }
         }
 
@@ -1867,15 +1867,15 @@ namespace Keyence.VkViewer.RemoteOperation.Client
             }
             catch (CommunicationException)
             {
-                return VK_Result.ERROR_SERVER;
+                return VK_Result.CommunicationFailed;
             }
             catch (TimeoutException)
             {
-                return VK_Result.ERROR_TIMEOUT;
+                return VK_Result.Timeout;
             }
             catch
             {
-                return VK_Result.ERROR;
+                return VK_Result.Fail;
             }
         }
 
@@ -1897,15 +1897,15 @@ namespace Keyence.VkViewer.RemoteOperation.Client
             }
             catch (CommunicationException)
             {
-                return VK_Result.ERROR_SERVER;
+                return VK_Result.CommunicationFailed;
             }
             catch (TimeoutException)
             {
-                return VK_Result.ERROR_TIMEOUT;
+                return VK_Result.Timeout;
             }
             catch
             {
-                return VK_Result.ERROR;
+                return VK_Result.Fail;
             }
         }
 
@@ -1927,15 +1927,15 @@ namespace Keyence.VkViewer.RemoteOperation.Client
             }
             catch (CommunicationException)
             {
-                return VK_Result.ERROR_SERVER;
+                return VK_Result.CommunicationFailed;
             }
             catch (TimeoutException)
             {
-                return VK_Result.ERROR_TIMEOUT;
+                return VK_Result.Timeout;
             }
             catch
             {
-                return VK_Result.ERROR;
+                return VK_Result.Fail;
             }
         }
 
@@ -1957,15 +1957,15 @@ namespace Keyence.VkViewer.RemoteOperation.Client
             }
             catch (CommunicationException)
             {
-                return VK_Result.ERROR_SERVER;
+                return VK_Result.CommunicationFailed;
             }
             catch (TimeoutException)
             {
-                return VK_Result.ERROR_TIMEOUT;
+                return VK_Result.Timeout;
             }
             catch
             {
-                return VK_Result.ERROR;
+                return VK_Result.Fail;
             }
         }
 
@@ -1987,15 +1987,15 @@ namespace Keyence.VkViewer.RemoteOperation.Client
             }
             catch (CommunicationException)
             {
-                return VK_Result.ERROR_SERVER;
+                return VK_Result.CommunicationFailed;
             }
             catch (TimeoutException)
             {
-                return VK_Result.ERROR_TIMEOUT;
+                return VK_Result.Timeout;
             }
             catch
             {
-                return VK_Result.ERROR;
+                return VK_Result.Fail;
             }
         }
 
@@ -2020,15 +2020,15 @@ namespace Keyence.VkViewer.RemoteOperation.Client
             }
             catch (CommunicationException)
             {
-                return VK_Result.ERROR_SERVER;
+                return VK_Result.CommunicationFailed;
             }
             catch (TimeoutException)
             {
-                return VK_Result.ERROR_TIMEOUT;
+                return VK_Result.Timeout;
             }
             catch
             {
-                return VK_Result.ERROR;
+                return VK_Result.Fail;
             }
         }
 
@@ -2047,15 +2047,15 @@ namespace Keyence.VkViewer.RemoteOperation.Client
             }
             catch (CommunicationException)
             {
-                return VK_Result.ERROR_SERVER;
+                return VK_Result.CommunicationFailed;
             }
             catch (TimeoutException)
             {
-                return VK_Result.ERROR_TIMEOUT;
+                return VK_Result.Timeout;
             }
             catch
             {
-                return VK_Result.ERROR;
+                return VK_Result.Fail;
             }
         }
 
@@ -2074,15 +2074,15 @@ namespace Keyence.VkViewer.RemoteOperation.Client
             }
             catch (CommunicationException)
             {
-                return VK_Result.ERROR_SERVER;
+                return VK_Result.CommunicationFailed;
             }
             catch (TimeoutException)
             {
-                return VK_Result.ERROR_TIMEOUT;
+                return VK_Result.Timeout;
             }
             catch
             {
-                return VK_Result.ERROR;
+                return VK_Result.Fail;
             }
         }
 
@@ -2101,15 +2101,15 @@ namespace Keyence.VkViewer.RemoteOperation.Client
             }
             catch (CommunicationException)
             {
-                return VK_Result.ERROR_SERVER;
+                return VK_Result.CommunicationFailed;
             }
             catch (TimeoutException)
             {
-                return VK_Result.ERROR_TIMEOUT;
+                return VK_Result.Timeout;
             }
             catch
             {
-                return VK_Result.ERROR;
+                return VK_Result.Fail;
             }
         }
 
@@ -2129,15 +2129,15 @@ namespace Keyence.VkViewer.RemoteOperation.Client
             }
             catch (CommunicationException)
             {
-                return VK_Result.ERROR_SERVER;
+                return VK_Result.CommunicationFailed;
             }
             catch (TimeoutException)
             {
-                return VK_Result.ERROR_TIMEOUT;
+                return VK_Result.Timeout;
             }
             catch
             {
-                return VK_Result.ERROR;
+                return VK_Result.Fail;
             }
         }
 
@@ -2156,15 +2156,15 @@ namespace Keyence.VkViewer.RemoteOperation.Client
             }
             catch (CommunicationException)
             {
-                return VK_Result.ERROR_SERVER;
+                return VK_Result.CommunicationFailed;
             }
             catch (TimeoutException)
             {
-                return VK_Result.ERROR_TIMEOUT;
+                return VK_Result.Timeout;
             }
             catch
             {
-                return VK_Result.ERROR;
+                return VK_Result.Fail;
             }
         }
 
@@ -2183,15 +2183,15 @@ namespace Keyence.VkViewer.RemoteOperation.Client
             }
             catch (CommunicationException)
             {
-                return VK_Result.ERROR_SERVER;
+                return VK_Result.CommunicationFailed;
             }
             catch (TimeoutException)
             {
-                return VK_Result.ERROR_TIMEOUT;
+                return VK_Result.Timeout;
             }
             catch
             {
-                return VK_Result.ERROR;
+                return VK_Result.Fail;
             }
         }
 
@@ -2210,15 +2210,15 @@ namespace Keyence.VkViewer.RemoteOperation.Client
             }
             catch (CommunicationException)
             {
-                return VK_Result.ERROR_SERVER;
+                return VK_Result.CommunicationFailed;
             }
             catch (TimeoutException)
             {
-                return VK_Result.ERROR_TIMEOUT;
+                return VK_Result.Timeout;
             }
             catch
             {
-                return VK_Result.ERROR;
+                return VK_Result.Fail;
             }
         }
 
@@ -2235,15 +2235,15 @@ namespace Keyence.VkViewer.RemoteOperation.Client
             }
             catch (CommunicationException)
             {
-                return VK_Result.ERROR_SERVER;
+                return VK_Result.CommunicationFailed;
             }
             catch (TimeoutException)
             {
-                return VK_Result.ERROR_TIMEOUT;
+                return VK_Result.Timeout;
             }
             catch
             {
-                return VK_Result.ERROR;
+                return VK_Result.Fail;
             }
         }
 
@@ -2259,15 +2259,15 @@ namespace Keyence.VkViewer.RemoteOperation.Client
             }
             catch (CommunicationException)
             {
-                return VK_Result.ERROR_SERVER;
+                return VK_Result.CommunicationFailed;
             }
             catch (TimeoutException)
             {
-                return VK_Result.ERROR_TIMEOUT;
+                return VK_Result.Timeout;
             }
             catch
             {
-                return VK_Result.ERROR;
+                return VK_Result.Fail;
             }
         }
 
@@ -2286,15 +2286,15 @@ namespace Keyence.VkViewer.RemoteOperation.Client
             }
             catch (CommunicationException)
             {
-                return VK_Result.ERROR_SERVER;
+                return VK_Result.CommunicationFailed;
             }
             catch (TimeoutException)
             {
-                return VK_Result.ERROR_TIMEOUT;
+                return VK_Result.Timeout;
             }
             catch
             {
-                return VK_Result.ERROR;
+                return VK_Result.Fail;
             }
         }
 
@@ -2313,15 +2313,15 @@ namespace Keyence.VkViewer.RemoteOperation.Client
             }
             catch (CommunicationException)
             {
-                return VK_Result.ERROR_SERVER;
+                return VK_Result.CommunicationFailed;
             }
             catch (TimeoutException)
             {
-                return VK_Result.ERROR_TIMEOUT;
+                return VK_Result.Timeout;
             }
             catch
             {
-                return VK_Result.ERROR;
+                return VK_Result.Fail;
             }
         }
 
@@ -2340,15 +2340,15 @@ namespace Keyence.VkViewer.RemoteOperation.Client
             }
             catch (CommunicationException)
             {
-                return VK_Result.ERROR_SERVER;
+                return VK_Result.CommunicationFailed;
             }
             catch (TimeoutException)
             {
-                return VK_Result.ERROR_TIMEOUT;
+                return VK_Result.Timeout;
             }
             catch
             {
-                return VK_Result.ERROR;
+                return VK_Result.Fail;
             }
         }
 
@@ -2367,15 +2367,15 @@ namespace Keyence.VkViewer.RemoteOperation.Client
             }
             catch (CommunicationException)
             {
-                return VK_Result.ERROR_SERVER;
+                return VK_Result.CommunicationFailed;
             }
             catch (TimeoutException)
             {
-                return VK_Result.ERROR_TIMEOUT;
+                return VK_Result.Timeout;
             }
             catch
             {
-                return VK_Result.ERROR;
+                return VK_Result.Fail;
             }
         }
 
@@ -2394,15 +2394,15 @@ namespace Keyence.VkViewer.RemoteOperation.Client
             }
             catch (CommunicationException)
             {
-                return VK_Result.ERROR_SERVER;
+                return VK_Result.CommunicationFailed;
             }
             catch (TimeoutException)
             {
-                return VK_Result.ERROR_TIMEOUT;
+                return VK_Result.Timeout;
             }
             catch
             {
-                return VK_Result.ERROR;
+                return VK_Result.Fail;
             }
         }
 
@@ -2421,15 +2421,15 @@ namespace Keyence.VkViewer.RemoteOperation.Client
             }
             catch (CommunicationException)
             {
-                return VK_Result.ERROR_SERVER;
+                return VK_Result.CommunicationFailed;
             }
             catch (TimeoutException)
             {
-                return VK_Result.ERROR_TIMEOUT;
+                return VK_Result.Timeout;
             }
             catch
             {
-                return VK_Result.ERROR;
+                return VK_Result.Fail;
             }
         }
 
@@ -2448,15 +2448,15 @@ namespace Keyence.VkViewer.RemoteOperation.Client
             }
             catch (CommunicationException)
             {
-                return VK_Result.ERROR_SERVER;
+                return VK_Result.CommunicationFailed;
             }
             catch (TimeoutException)
             {
-                return VK_Result.ERROR_TIMEOUT;
+                return VK_Result.Timeout;
             }
             catch
             {
-                return VK_Result.ERROR;
+                return VK_Result.Fail;
             }
         }
 
@@ -2475,15 +2475,15 @@ namespace Keyence.VkViewer.RemoteOperation.Client
             }
             catch (CommunicationException)
             {
-                return VK_Result.ERROR_SERVER;
+                return VK_Result.CommunicationFailed;
             }
             catch (TimeoutException)
             {
-                return VK_Result.ERROR_TIMEOUT;
+                return VK_Result.Timeout;
             }
             catch
             {
-                return VK_Result.ERROR;
+                return VK_Result.Fail;
             }
         }
 
@@ -2502,15 +2502,15 @@ namespace Keyence.VkViewer.RemoteOperation.Client
             }
             catch (CommunicationException)
             {
-                return VK_Result.ERROR_SERVER;
+                return VK_Result.CommunicationFailed;
             }
             catch (TimeoutException)
             {
-                return VK_Result.ERROR_TIMEOUT;
+                return VK_Result.Timeout;
             }
             catch
             {
-                return VK_Result.ERROR;
+                return VK_Result.Fail;
             }
         }
 
@@ -2529,15 +2529,15 @@ namespace Keyence.VkViewer.RemoteOperation.Client
             }
             catch (CommunicationException)
             {
-                return VK_Result.ERROR_SERVER;
+                return VK_Result.CommunicationFailed;
             }
             catch (TimeoutException)
             {
-                return VK_Result.ERROR_TIMEOUT;
+                return VK_Result.Timeout;
             }
             catch
             {
-                return VK_Result.ERROR;
+                return VK_Result.Fail;
             }
         }
 
@@ -2553,20 +2553,20 @@ namespace Keyence.VkViewer.RemoteOperation.Client
             try
             {
                 // The conversion runs inside the try block. If ToProxy throws, the service is
-                // never called and ERROR is returned.
+                // never called and Fail is returned.
                 return this._service.SetLaserEdgeEnhancement(LaserEdgeEnhancementConverter.ToProxy(value));
             }
             catch (CommunicationException)
             {
-                return VK_Result.ERROR_SERVER;
+                return VK_Result.CommunicationFailed;
             }
             catch (TimeoutException)
             {
-                return VK_Result.ERROR_TIMEOUT;
+                return VK_Result.Timeout;
             }
             catch
             {
-                return VK_Result.ERROR;
+                return VK_Result.Fail;
             }
         }
 
@@ -2581,15 +2581,15 @@ namespace Keyence.VkViewer.RemoteOperation.Client
             }
             catch (CommunicationException)
             {
-                return VK_Result.ERROR_SERVER;
+                return VK_Result.CommunicationFailed;
             }
             catch (TimeoutException)
             {
-                return VK_Result.ERROR_TIMEOUT;
+                return VK_Result.Timeout;
             }
             catch
             {
-                return VK_Result.ERROR;
+                return VK_Result.Fail;
             }
         }
 
@@ -2608,15 +2608,15 @@ namespace Keyence.VkViewer.RemoteOperation.Client
             }
             catch (CommunicationException)
             {
-                return VK_Result.ERROR_SERVER;
+                return VK_Result.CommunicationFailed;
             }
             catch (TimeoutException)
             {
-                return VK_Result.ERROR_TIMEOUT;
+                return VK_Result.Timeout;
             }
             catch
             {
-                return VK_Result.ERROR;
+                return VK_Result.Fail;
             }
         }
 
@@ -2635,15 +2635,15 @@ namespace Keyence.VkViewer.RemoteOperation.Client
             }
             catch (CommunicationException)
             {
-                return VK_Result.ERROR_SERVER;
+                return VK_Result.CommunicationFailed;
             }
             catch (TimeoutException)
             {
-                return VK_Result.ERROR_TIMEOUT;
+                return VK_Result.Timeout;
             }
             catch
             {
-                return VK_Result.ERROR;
+                return VK_Result.Fail;
             }
         }
 
@@ -2663,17 +2663,17 @@ namespace Keyence.VkViewer.RemoteOperation.Client
             catch (CommunicationException)
             {
                 enabled = false;
-                return VK_Result.ERROR_SERVER;
+                return VK_Result.CommunicationFailed;
             }
             catch (TimeoutException)
             {
                 enabled = false;
-                return VK_Result.ERROR_TIMEOUT;
+                return VK_Result.Timeout;
             }
             catch
             {
                 enabled = false;
-                return VK_Result.ERROR;
+                return VK_Result.Fail;
             }
         }
 
@@ -2692,15 +2692,15 @@ namespace Keyence.VkViewer.RemoteOperation.Client
             }
             catch (CommunicationException)
             {
-                return VK_Result.ERROR_SERVER;
+                return VK_Result.CommunicationFailed;
             }
             catch (TimeoutException)
             {
-                return VK_Result.ERROR_TIMEOUT;
+                return VK_Result.Timeout;
             }
             catch
             {
-                return VK_Result.ERROR;
+                return VK_Result.Fail;
             }
         }
 
@@ -2720,17 +2720,17 @@ namespace Keyence.VkViewer.RemoteOperation.Client
             catch (CommunicationException)
             {
                 enabled = false;
-                return VK_Result.ERROR_SERVER;
+                return VK_Result.CommunicationFailed;
             }
             catch (TimeoutException)
             {
                 enabled = false;
-                return VK_Result.ERROR_TIMEOUT;
+                return VK_Result.Timeout;
             }
             catch
             {
                 enabled = false;
-                return VK_Result.ERROR;
+                return VK_Result.Fail;
             }
         }
 
@@ -2749,15 +2749,15 @@ namespace Keyence.VkViewer.RemoteOperation.Client
             }
             catch (CommunicationException)
             {
-                return VK_Result.ERROR_SERVER;
+                return VK_Result.CommunicationFailed;
             }
             catch (TimeoutException)
             {
-                return VK_Result.ERROR_TIMEOUT;
+                return VK_Result.Timeout;
             }
             catch
             {
-                return VK_Result.ERROR;
+                return VK_Result.Fail;
             }
         }
 
@@ -2777,17 +2777,17 @@ namespace Keyence.VkViewer.RemoteOperation.Client
             catch (CommunicationException)
             {
                 enabled = false;
-                return VK_Result.ERROR_SERVER;
+                return VK_Result.CommunicationFailed;
             }
             catch (TimeoutException)
             {
                 enabled = false;
-                return VK_Result.ERROR_TIMEOUT;
+                return VK_Result.Timeout;
             }
             catch
             {
                 enabled = false;
-                return VK_Result.ERROR;
+                return VK_Result.Fail;
             }
         }
 
@@ -2806,15 +2806,15 @@ namespace Keyence.VkViewer.RemoteOperation.Client
             }
             catch (CommunicationException)
             {
-                return VK_Result.ERROR_SERVER;
+                return VK_Result.CommunicationFailed;
             }
             catch (TimeoutException)
             {
-                return VK_Result.ERROR_TIMEOUT;
+                return VK_Result.Timeout;
             }
             catch
             {
-                return VK_Result.ERROR;
+                return VK_Result.Fail;
             }
         }
 
@@ -2834,17 +2834,17 @@ namespace Keyence.VkViewer.RemoteOperation.Client
             catch (CommunicationException)
             {
                 enabled = false;
-                return VK_Result.ERROR_SERVER;
+                return VK_Result.CommunicationFailed;
             }
             catch (TimeoutException)
             {
                 enabled = false;
-                return VK_Result.ERROR_TIMEOUT;
+                return VK_Result.Timeout;
             }
             catch
             {
                 enabled = false;
-                return VK_Result.ERROR;
+                return VK_Result.Fail;
             }
         }
 
@@ -2860,20 +2860,20 @@ namespace Keyence.VkViewer.RemoteOperation.Client
             try
             {
                 // If XyStagePositionConverter.ToProxy throws on this input, no request is sent and
-                // ERROR is returned.
+                // Fail is returned.
                 return this._service.SetStitchingPosition(XyStagePositionConverter.ToProxy(position));
             }
             catch (CommunicationException)
             {
-                return VK_Result.ERROR_SERVER;
+                return VK_Result.CommunicationFailed;
             }
             catch (TimeoutException)
             {
-                return VK_Result.ERROR_TIMEOUT;
+                return VK_Result.Timeout;
             }
             catch
             {
-                return VK_Result.ERROR;
+                return VK_Result.Fail;
             }
         }
 
@@ -2899,17 +2899,17 @@ namespace Keyence.VkViewer.RemoteOperation.Client
             catch (CommunicationException)
             {
                 position = null;
-                return VK_Result.ERROR_SERVER;
+                return VK_Result.CommunicationFailed;
             }
             catch (TimeoutException)
             {
                 position = null;
-                return VK_Result.ERROR_TIMEOUT;
+                return VK_Result.Timeout;
             }
             catch
             {
                 position = null;
-                return VK_Result.ERROR;
+                return VK_Result.Fail;
             }
         }
 
@@ -2928,15 +2928,15 @@ namespace Keyence.VkViewer.RemoteOperation.Client
             }
             catch (CommunicationException)
             {
-                return VK_Result.ERROR_SERVER;
+                return VK_Result.CommunicationFailed;
             }
             catch (TimeoutException)
             {
-                return VK_Result.ERROR_TIMEOUT;
+                return VK_Result.Timeout;
             }
             catch
             {
-                return VK_Result.ERROR;
+                return VK_Result.Fail;
             }
         }
 
@@ -2956,17 +2956,17 @@ namespace Keyence.VkViewer.RemoteOperation.Client
             catch (CommunicationException)
             {
                 enabled = false;
-                return VK_Result.ERROR_SERVER;
+                return VK_Result.CommunicationFailed;
             }
             catch (TimeoutException)
             {
                 enabled = false;
-                return VK_Result.ERROR_TIMEOUT;
+                return VK_Result.Timeout;
             }
             catch
             {
                 enabled = false;
-                return VK_Result.ERROR;
+                return VK_Result.Fail;
             }
         }
 
@@ -2985,15 +2985,15 @@ namespace Keyence.VkViewer.RemoteOperation.Client
             }
             catch (CommunicationException)
             {
-                return VK_Result.ERROR_SERVER;
+                return VK_Result.CommunicationFailed;
             }
             catch (TimeoutException)
             {
-                return VK_Result.ERROR_TIMEOUT;
+                return VK_Result.Timeout;
             }
             catch
             {
-                return VK_Result.ERROR;
+                return VK_Result.Fail;
             }
         }
 
@@ -3012,15 +3012,15 @@ namespace Keyence.VkViewer.RemoteOperation.Client
             }
             catch (CommunicationException)
             {
-                return VK_Result.ERROR_SERVER;
+                return VK_Result.CommunicationFailed;
             }
             catch (TimeoutException)
             {
-                return VK_Result.ERROR_TIMEOUT;
+                return VK_Result.Timeout;
             }
             catch
             {
-                return VK_Result.ERROR;
+                return VK_Result.Fail;
             }
         }
 
@@ -3039,15 +3039,15 @@ namespace Keyence.VkViewer.RemoteOperation.Client
             }
             catch (CommunicationException)
             {
-                return VK_Result.ERROR_SERVER;
+                return VK_Result.CommunicationFailed;
             }
             catch (TimeoutException)
             {
-                return VK_Result.ERROR_TIMEOUT;
+                return VK_Result.Timeout;
             }
             catch
             {
-                return VK_Result.ERROR;
+                return VK_Result.Fail;
             }
         }
 
@@ -3066,15 +3066,15 @@ namespace Keyence.VkViewer.RemoteOperation.Client
             }
             catch (CommunicationException)
             {
-                return VK_Result.ERROR_SERVER;
+                return VK_Result.CommunicationFailed;
             }
             catch (TimeoutException)
             {
-                return VK_Result.ERROR_TIMEOUT;
+                return VK_Result.Timeout;
             }
             catch
             {
-                return VK_Result.ERROR;
+                return VK_Result.Fail;
             }
         }
 
@@ -3089,21 +3089,21 @@ namespace Keyence.VkViewer.RemoteOperation.Client
         {
             try
             {
-                // Any exception thrown by the conversion becomes ERROR before the service is
+                // Any exception thrown by the conversion becomes Fail before the service is
                 // called.
                 return this._service.SetLaserImageFilterParameter(LaserImageFilterParameterConverter.ToProxy(laserImageFilterParameter));
             }
             catch (CommunicationException)
             {
-                return VK_Result.ERROR_SERVER;
+                return VK_Result.CommunicationFailed;
             }
             catch (TimeoutException)
             {
-                return VK_Result.ERROR_TIMEOUT;
+                return VK_Result.Timeout;
             }
             catch
             {
-                return VK_Result.ERROR;
+                return VK_Result.Fail;
             }
         }
         /// <summary>
@@ -3120,15 +3120,15 @@ namespace Keyence.VkViewer.RemoteOperation.Client
             }
             catch (CommunicationException)
             {
-                return VK_Result.ERROR_SERVER;
+                return VK_Result.CommunicationFailed;
             }
             catch (TimeoutException)
             {
-                return VK_Result.ERROR_TIMEOUT;
+                return VK_Result.Timeout;
             }
             catch
             {
-                return VK_Result.ERROR;
+                return VK_Result.Fail;
             }
         }
 
@@ -3146,15 +3146,15 @@ namespace Keyence.VkViewer.RemoteOperation.Client
             }
             catch (CommunicationException)
             {
-                return VK_Result.ERROR_SERVER;
+                return VK_Result.CommunicationFailed;
             }
             catch (TimeoutException)
             {
-                return VK_Result.ERROR_TIMEOUT;
+                return VK_Result.Timeout;
             }
             catch
             {
-                return VK_Result.ERROR;
+                return VK_Result.Fail;
             }
         }
 
@@ -3177,7 +3177,7 @@ namespace Keyence.VkViewer.RemoteOperation.Client
                 string[] layers;
                 var value = this._service.GetSpectralLayerList(out layers);
                 // If the service leaves layers null, this line throws. The bare catch then reports
-                // ERROR with a count of 0, even though the service itself answered.
+                // Fail with a count of 0, even though the service itself answered.
                 layersCount = layers.Length;
                 // Returns the service's code even if it is non-zero, as long as the array was set.
                 return value;
@@ -3185,17 +3185,17 @@ namespace Keyence.VkViewer.RemoteOperation.Client
             catch (CommunicationException)
             {
                 layersCount = 0;
-                return VK_Result.ERROR_SERVER;
+                return VK_Result.CommunicationFailed;
             }
             catch (TimeoutException)
             {
                 layersCount = 0;
-                return VK_Result.ERROR_TIMEOUT;
+                return VK_Result.Timeout;
             }
             catch
             {
                 layersCount = 0;
-                return VK_Result.ERROR;
+                return VK_Result.Fail;
             }
         }
 
@@ -3220,17 +3220,17 @@ namespace Keyence.VkViewer.RemoteOperation.Client
                 // On failure, the array is null rather than empty, so callers must check the
                 // result code or test for null before using it.
                 layers = null;
-                return VK_Result.ERROR_SERVER;
+                return VK_Result.CommunicationFailed;
             }
             catch (TimeoutException)
             {
                 layers = null;
-                return VK_Result.ERROR_TIMEOUT;
+                return VK_Result.Timeout;
             }
             catch
             {
                 layers = null;
-                return VK_Result.ERROR;
+                return VK_Result.Fail;
             }
         }
 
@@ -3253,17 +3253,17 @@ namespace Keyence.VkViewer.RemoteOperation.Client
             catch (CommunicationException)
             {
                 layer = null;
-                return VK_Result.ERROR_SERVER;
+                return VK_Result.CommunicationFailed;
             }
             catch (TimeoutException)
             {
                 layer = null;
-                return VK_Result.ERROR_TIMEOUT;
+                return VK_Result.Timeout;
             }
             catch
             {
                 layer = null;
-                return VK_Result.ERROR;
+                return VK_Result.Fail;
             }
         }
 
@@ -3286,17 +3286,17 @@ namespace Keyence.VkViewer.RemoteOperation.Client
             catch (CommunicationException)
             {
                 baseMaterial = null;
-                return VK_Result.ERROR_SERVER;
+                return VK_Result.CommunicationFailed;
             }
             catch (TimeoutException)
             {
                 baseMaterial = null;
-                return VK_Result.ERROR_TIMEOUT;
+                return VK_Result.Timeout;
             }
             catch
             {
                 baseMaterial = null;
-                return VK_Result.ERROR;
+                return VK_Result.Fail;
             }
         }
 
@@ -3321,15 +3321,15 @@ namespace Keyence.VkViewer.RemoteOperation.Client
             }
             catch (CommunicationException)
             {
-                return VK_Result.ERROR_SERVER;
+                return VK_Result.CommunicationFailed;
             }
             catch (TimeoutException)
             {
-                return VK_Result.ERROR_TIMEOUT;
+                return VK_Result.Timeout;
             }
             catch
             {
-                return VK_Result.ERROR;
+                return VK_Result.Fail;
             }
         }
     }

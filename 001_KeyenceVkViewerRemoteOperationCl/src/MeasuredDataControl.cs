@@ -22,25 +22,25 @@ namespace Keyence.VkViewer.RemoteOperation.Client
             try
             {
                 var result = _service.GetMeasurementResultParameter(out var proxy);
-                // Here the proxy is converted only on Gen_SUCCESS. Any other service result gives
+                // Here the proxy is converted only on Success. Any other service result gives
                 // null, and a failed call never feeds a possibly null proxy to the converter.
-                value = result == VK_Result.Gen_SUCCESS ? MeasurementParameterConverter.ToClient(proxy) : null;
+                value = result == VK_Result.Success ? MeasurementParameterConverter.ToClient(proxy) : null;
                 return result;
             }
             catch(System.ServiceModel.CommunicationException)
             {
                 value = null;
-                return VK_Result.Gen_ERROR_SOAP;
+                return VK_Result.CommunicationFailed;
             }
             catch(TimeoutException)
             {
                 value = null;
-                return VK_Result.Gen_ERROR_BE_TIMEOUT;
+                return VK_Result.Timeout;
             }
             catch(Exception)
             {
                 value = null;
-                return VK_Result.Gen_ERROR_BE_API_INFO;
+                return VK_Result.Fail;
             }
         }
 
@@ -57,17 +57,17 @@ namespace Keyence.VkViewer.RemoteOperation.Client
             catch(System.ServiceModel.CommunicationException)
             {
                 value = default(Size);
-                return VK_Result.Gen_ERROR_SOAP;
+                return VK_Result.CommunicationFailed;
             }
             catch(TimeoutException)
             {
                 value = default(Size);
-                return VK_Result.Gen_ERROR_BE_TIMEOUT;
+                return VK_Result.Timeout;
             }
             catch(Exception)
             {
                 value = default(Size);
-                return VK_Result.Gen_ERROR_BE_API_INFO;
+                return VK_Result.Fail;
             }
         }
 
@@ -85,17 +85,17 @@ namespace Keyence.VkViewer.RemoteOperation.Client
             catch(System.ServiceModel.CommunicationException)
             {
                 value = null;
-                return VK_Result.Gen_ERROR_SOAP;
+                return VK_Result.CommunicationFailed;
             }
             catch(TimeoutException)
             {
                 value = null;
-                return VK_Result.Gen_ERROR_BE_TIMEOUT;
+                return VK_Result.Timeout;
             }
             catch(Exception)
             {
                 value = null;
-                return VK_Result.Gen_ERROR_BE_API_INFO;
+                return VK_Result.Fail;
             }
         }
 
@@ -111,17 +111,17 @@ namespace Keyence.VkViewer.RemoteOperation.Client
             catch(System.ServiceModel.CommunicationException)
             {
                 value = null;
-                return VK_Result.Gen_ERROR_SOAP;
+                return VK_Result.CommunicationFailed;
             }
             catch(TimeoutException)
             {
                 value = null;
-                return VK_Result.Gen_ERROR_BE_TIMEOUT;
+                return VK_Result.Timeout;
             }
             catch(Exception)
             {
                 value = null;
-                return VK_Result.Gen_ERROR_BE_API_INFO;
+                return VK_Result.Fail;
             }
         }
 
@@ -137,17 +137,17 @@ namespace Keyence.VkViewer.RemoteOperation.Client
             catch(System.ServiceModel.CommunicationException)
             {
                 value = null;
-                return VK_Result.Gen_ERROR_SOAP;
+                return VK_Result.CommunicationFailed;
             }
             catch(TimeoutException)
             {
                 value = null;
-                return VK_Result.Gen_ERROR_BE_TIMEOUT;
+                return VK_Result.Timeout;
             }
             catch(Exception)
             {
                 value = null;
-                return VK_Result.Gen_ERROR_BE_API_INFO;
+                return VK_Result.Fail;
             }
         }
 
@@ -163,17 +163,17 @@ namespace Keyence.VkViewer.RemoteOperation.Client
             catch(System.ServiceModel.CommunicationException)
             {
                 value = null;
-                return VK_Result.Gen_ERROR_SOAP;
+                return VK_Result.CommunicationFailed;
             }
             catch(TimeoutException)
             {
                 value = null;
-                return VK_Result.Gen_ERROR_BE_TIMEOUT;
+                return VK_Result.Timeout;
             }
             catch(Exception)
             {
                 value = null;
-                return VK_Result.Gen_ERROR_BE_API_INFO;
+                return VK_Result.Fail;
             }
         }
 
@@ -189,17 +189,17 @@ namespace Keyence.VkViewer.RemoteOperation.Client
             catch(System.ServiceModel.CommunicationException)
             {
                 value = null;
-                return VK_Result.Gen_ERROR_SOAP;
+                return VK_Result.CommunicationFailed;
             }
             catch(TimeoutException)
             {
                 value = null;
-                return VK_Result.Gen_ERROR_BE_TIMEOUT;
+                return VK_Result.Timeout;
             }
             catch(Exception)
             {
                 value = null;
-                return VK_Result.Gen_ERROR_BE_API_INFO;
+                return VK_Result.Fail;
             }
         }
 
@@ -217,17 +217,17 @@ namespace Keyence.VkViewer.RemoteOperation.Client
             catch(System.ServiceModel.CommunicationException)
             {
                 value = null;
-                return VK_Result.Gen_ERROR_SOAP;
+                return VK_Result.CommunicationFailed;
             }
             catch(TimeoutException)
             {
                 value = null;
-                return VK_Result.Gen_ERROR_BE_TIMEOUT;
+                return VK_Result.Timeout;
             }
             catch(Exception)
             {
                 value = null;
-                return VK_Result.Gen_ERROR_BE_API_INFO;
+                return VK_Result.Fail;
             }
         }
 
@@ -245,17 +245,17 @@ namespace Keyence.VkViewer.RemoteOperation.Client
             catch(System.ServiceModel.CommunicationException)
             {
                 value = null;
-                return VK_Result.Gen_ERROR_SOAP;
+                return VK_Result.CommunicationFailed;
             }
             catch(TimeoutException)
             {
                 value = null;
-                return VK_Result.Gen_ERROR_BE_TIMEOUT;
+                return VK_Result.Timeout;
             }
             catch(Exception)
             {
                 value = null;
-                return VK_Result.Gen_ERROR_BE_API_INFO;
+                return VK_Result.Fail;
             }
         }
 
@@ -272,17 +272,17 @@ namespace Keyence.VkViewer.RemoteOperation.Client
             catch(System.ServiceModel.CommunicationException)
             {
                 value = default(Size);
-                return VK_Result.Gen_ERROR_SOAP;
+                return VK_Result.CommunicationFailed;
             }
             catch(TimeoutException)
             {
                 value = default(Size);
-                return VK_Result.Gen_ERROR_BE_TIMEOUT;
+                return VK_Result.Timeout;
             }
             catch(Exception)
             {
                 value = default(Size);
-                return VK_Result.Gen_ERROR_BE_API_INFO;
+                return VK_Result.Fail;
             }
         }
 
@@ -298,17 +298,17 @@ namespace Keyence.VkViewer.RemoteOperation.Client
             catch(System.ServiceModel.CommunicationException)
             {
                 value = null;
-                return VK_Result.Gen_ERROR_SOAP;
+                return VK_Result.CommunicationFailed;
             }
             catch(TimeoutException)
             {
                 value = null;
-                return VK_Result.Gen_ERROR_BE_TIMEOUT;
+                return VK_Result.Timeout;
             }
             catch(Exception)
             {
                 value = null;
-                return VK_Result.Gen_ERROR_BE_API_INFO;
+                return VK_Result.Fail;
             }
         }
 
@@ -323,17 +323,17 @@ namespace Keyence.VkViewer.RemoteOperation.Client
             catch(System.ServiceModel.CommunicationException)
             {
                 value = default(Size);
-                return VK_Result.Gen_ERROR_SOAP;
+                return VK_Result.CommunicationFailed;
             }
             catch(TimeoutException)
             {
                 value = default(Size);
-                return VK_Result.Gen_ERROR_BE_TIMEOUT;
+                return VK_Result.Timeout;
             }
             catch(Exception)
             {
                 value = default(Size);
-                return VK_Result.Gen_ERROR_BE_API_INFO;
+                return VK_Result.Fail;
             }
         }
 
@@ -349,17 +349,17 @@ namespace Keyence.VkViewer.RemoteOperation.Client
             catch(System.ServiceModel.CommunicationException)
             {
                 value = null;
-                return VK_Result.Gen_ERROR_SOAP;
+                return VK_Result.CommunicationFailed;
             }
             catch(TimeoutException)
             {
                 value = null;
-                return VK_Result.Gen_ERROR_BE_TIMEOUT;
+                return VK_Result.Timeout;
             }
             catch(Exception)
             {
                 value = null;
-                return VK_Result.Gen_ERROR_BE_API_INFO;
+                return VK_Result.Fail;
             }
         }
 
@@ -376,17 +376,17 @@ namespace Keyence.VkViewer.RemoteOperation.Client
             catch(System.ServiceModel.CommunicationException)
             {
                 value = 0;
-                return VK_Result.Gen_ERROR_SOAP;
+                return VK_Result.CommunicationFailed;
             }
             catch(TimeoutException)
             {
                 value = 0;
-                return VK_Result.Gen_ERROR_BE_TIMEOUT;
+                return VK_Result.Timeout;
             }
             catch(Exception)
             {
                 value = 0;
-                return VK_Result.Gen_ERROR_BE_API_INFO;
+                return VK_Result.Fail;
             }
         }
 
@@ -400,15 +400,15 @@ namespace Keyence.VkViewer.RemoteOperation.Client
             }
             catch(System.ServiceModel.CommunicationException)
             {
-                return VK_Result.Gen_ERROR_SOAP;
+                return VK_Result.CommunicationFailed;
             }
             catch(TimeoutException)
             {
-                return VK_Result.Gen_ERROR_BE_TIMEOUT;
+                return VK_Result.Timeout;
             }
             catch(Exception)
             {
-                return VK_Result.Gen_ERROR_BE_API_INFO;
+                return VK_Result.Fail;
             }
         }
 
@@ -420,15 +420,15 @@ namespace Keyence.VkViewer.RemoteOperation.Client
             }
             catch(System.ServiceModel.CommunicationException)
             {
-                return VK_Result.Gen_ERROR_SOAP;
+                return VK_Result.CommunicationFailed;
             }
             catch(TimeoutException)
             {
-                return VK_Result.Gen_ERROR_BE_TIMEOUT;
+                return VK_Result.Timeout;
             }
             catch(Exception)
             {
-                return VK_Result.Gen_ERROR_BE_API_INFO;
+                return VK_Result.Fail;
             }
         }
 
@@ -440,15 +440,15 @@ namespace Keyence.VkViewer.RemoteOperation.Client
             }
             catch(System.ServiceModel.CommunicationException)
             {
-                return VK_Result.Gen_ERROR_SOAP;
+                return VK_Result.CommunicationFailed;
             }
             catch(TimeoutException)
             {
-                return VK_Result.Gen_ERROR_BE_TIMEOUT;
+                return VK_Result.Timeout;
             }
             catch(Exception)
             {
-                return VK_Result.Gen_ERROR_BE_API_INFO;
+                return VK_Result.Fail;
             }
         }
 
@@ -464,17 +464,17 @@ namespace Keyence.VkViewer.RemoteOperation.Client
             catch(System.ServiceModel.CommunicationException)
             {
                 value = null;
-                return VK_Result.Gen_ERROR_SOAP;
+                return VK_Result.CommunicationFailed;
             }
             catch(TimeoutException)
             {
                 value = null;
-                return VK_Result.Gen_ERROR_BE_TIMEOUT;
+                return VK_Result.Timeout;
             }
             catch(Exception)
             {
                 value = null;
-                return VK_Result.Gen_ERROR_BE_API_INFO;
+                return VK_Result.Fail;
             }
         }
 
@@ -490,17 +490,17 @@ namespace Keyence.VkViewer.RemoteOperation.Client
             catch(System.ServiceModel.CommunicationException)
             {
                 value = null;
-                return VK_Result.Gen_ERROR_SOAP;
+                return VK_Result.CommunicationFailed;
             }
             catch(TimeoutException)
             {
                 value = null;
-                return VK_Result.Gen_ERROR_BE_TIMEOUT;
+                return VK_Result.Timeout;
             }
             catch(Exception)
             {
                 value = null;
-                return VK_Result.Gen_ERROR_BE_API_INFO;
+                return VK_Result.Fail;
             }
         }
 
@@ -519,17 +519,17 @@ namespace Keyence.VkViewer.RemoteOperation.Client
                 // On failure the angle is a new zero-degree result rather than null, so callers
                 // can read it without a null check.
                 angle = new PlaneAngleResult();
-                return VK_Result.Gen_ERROR_SOAP;
+                return VK_Result.CommunicationFailed;
             }
             catch(TimeoutException)
             {
                 angle = new PlaneAngleResult();
-                return VK_Result.Gen_ERROR_BE_TIMEOUT;
+                return VK_Result.Timeout;
             }
             catch(Exception)
             {
                 angle = new PlaneAngleResult();
-                return VK_Result.Gen_ERROR_BE_API_INFO;
+                return VK_Result.Fail;
             }
         }
 
@@ -540,7 +540,7 @@ namespace Keyence.VkViewer.RemoteOperation.Client
                 var result = _service.GetSpectrumFilmThicknessResult(out var proxy);
                 // The converter clones the bitmap, so the returned result stays valid after the
                 // proxy is disposed just below.
-                value = result == VK_Result.Gen_SUCCESS ? proxy.ToClient() : null;
+                value = result == VK_Result.Success ? proxy.ToClient() : null;
                 // The proxy is disposed on the success path only after its bitmap has been cloned.
                 // A null proxy is allowed in a using statement.
                 using (proxy)
@@ -551,17 +551,17 @@ namespace Keyence.VkViewer.RemoteOperation.Client
             catch(System.ServiceModel.CommunicationException)
             {
                 value = null;
-                return VK_Result.Gen_ERROR_SOAP;
+                return VK_Result.CommunicationFailed;
             }
             catch(TimeoutException)
             {
                 value = null;
-                return VK_Result.Gen_ERROR_BE_TIMEOUT;
+                return VK_Result.Timeout;
             }
             catch(Exception)
             {
                 value = null;
-                return VK_Result.Gen_ERROR_BE_API_INFO;
+                return VK_Result.Fail;
             }
         }
 
@@ -574,15 +574,15 @@ namespace Keyence.VkViewer.RemoteOperation.Client
             }
             catch(System.ServiceModel.CommunicationException)
             {
-                return VK_Result.Gen_ERROR_SOAP;
+                return VK_Result.CommunicationFailed;
             }
             catch(TimeoutException)
             {
-                return VK_Result.Gen_ERROR_BE_TIMEOUT;
+                return VK_Result.Timeout;
             }
             catch(Exception)
             {
-                return VK_Result.Gen_ERROR_BE_API_INFO;
+                return VK_Result.Fail;
             }
         }
 
@@ -599,17 +599,17 @@ namespace Keyence.VkViewer.RemoteOperation.Client
                 // Zero is returned on failure. It is never a valid scale, so code that divides by
                 // this value must check the result first.
                 value = 0;
-                return VK_Result.Gen_ERROR_SOAP;
+                return VK_Result.CommunicationFailed;
             }
             catch(TimeoutException)
             {
                 value = 0;
-                return VK_Result.Gen_ERROR_BE_TIMEOUT;
+                return VK_Result.Timeout;
             }
             catch(Exception)
             {
                 value = 0;
-                return VK_Result.Gen_ERROR_BE_API_INFO;
+                return VK_Result.Fail;
             }
         }
     }

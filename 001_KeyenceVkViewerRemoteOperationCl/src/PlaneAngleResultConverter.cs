@@ -14,7 +14,7 @@ namespace Keyence.VkViewer.RemoteOperation.Client
         /// <returns>PlaneAngleResult</returns>
         public static PlaneAngleResult ToClient(this PlaneAngleResultProxy source)
         {
-            // A null source throws here, and the caller catches it as Gen_ERROR_BE_API_INFO.
+            // A null source throws here, and the caller catches it as Fail.
             return new PlaneAngleResult(source.XAngleDegree, source.YAngleDegree);
         }
     }

@@ -70,16 +70,16 @@ namespace Keyence.VkViewer.RemoteOperation.Client
                 // channel is skipped.
                 using (_channel)
                 {}
-                // Any failure, including a missing server, is reported as VK_UnknownError instead
+                // Any failure, including a missing server, is reported as Fail instead
                 // of thrown.
                 _channel = VkChannel.Create(EndPointUrl.GetUrl());
             }
             catch (Exception)
             {
-                return VK_Result.VK_UnknownError;
+                return VK_Result.Fail;
             }
 
-            return VK_Result.VK_NoError;
+            return VK_Result.Success;
         }
 
         public VK_Result Disconnect()
@@ -93,10 +93,10 @@ namespace Keyence.VkViewer.RemoteOperation.Client
             }
             catch (Exception)
             {
-                return VK_Result.VK_UnknownError;
+                return VK_Result.Fail;
             }
 
-            return VK_Result.VK_NoError;
+            return VK_Result.Success;
         }
         public void Dispose()
         {

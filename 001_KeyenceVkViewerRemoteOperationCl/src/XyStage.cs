@@ -22,7 +22,7 @@ namespace Keyence.VkViewer.RemoteOperation.Client
             try
             {
                 // CommunicationException means the pipe broke, TimeoutException means no reply in
-                // time; every other exception becomes VK_UnknownError.
+                // time; every other exception becomes Fail.
                 return _service.GetXyStageExists(out value);
             }
             catch (CommunicationException)
@@ -30,17 +30,17 @@ namespace Keyence.VkViewer.RemoteOperation.Client
                 // Out values are reset to their defaults on failure, so callers must check the
                 // result before using them.
                 value = default(bool);
-                return VK_Result.VK_CommunicationFailed;
+                return VK_Result.CommunicationFailed;
             }
             catch (TimeoutException)
             {
                 value = default(bool);
-                return VK_Result.VK_CommunicationTimeout;
+                return VK_Result.Timeout;
             }
             catch (Exception)
             {
                 value = default(bool);
-                return VK_Result.VK_UnknownError;
+                return VK_Result.Fail;
             }
         }
 
@@ -57,17 +57,17 @@ namespace Keyence.VkViewer.RemoteOperation.Client
             catch (CommunicationException)
             {
                 position = default(XyStagePosition);
-                return VK_Result.VK_CommunicationFailed;
+                return VK_Result.CommunicationFailed;
             }
             catch (TimeoutException)
             {
                 position = default(XyStagePosition);
-                return VK_Result.VK_CommunicationTimeout;
+                return VK_Result.Timeout;
             }
             catch (Exception)
             {
                 position = default(XyStagePosition);
-                return VK_Result.VK_UnknownError;
+                return VK_Result.Fail;
             }
         }
 
@@ -75,20 +75,20 @@ namespace Keyence.VkViewer.RemoteOperation.Client
         {
             try
             {
-                // A null position throws inside ToProxy and is returned as VK_UnknownError.
+                // A null position throws inside ToProxy and is returned as Fail.
                 return _service.MoveXyStagePosition(position.ToProxy());
             }
             catch (CommunicationException)
             {
-                return VK_Result.VK_CommunicationFailed;
+                return VK_Result.CommunicationFailed;
             }
             catch (TimeoutException)
             {
-                return VK_Result.VK_CommunicationTimeout;
+                return VK_Result.Timeout;
             }
             catch (Exception)
             {
-                return VK_Result.VK_UnknownError;
+                return VK_Result.Fail;
             }
         }
 
@@ -103,17 +103,17 @@ namespace Keyence.VkViewer.RemoteOperation.Client
             catch (CommunicationException)
             {
                 value = default(bool);
-                return VK_Result.VK_CommunicationFailed;
+                return VK_Result.CommunicationFailed;
             }
             catch (TimeoutException)
             {
                 value = default(bool);
-                return VK_Result.VK_CommunicationTimeout;
+                return VK_Result.Timeout;
             }
             catch (Exception)
             {
                 value = default(bool);
-                return VK_Result.VK_UnknownError;
+                return VK_Result.Fail;
             }
         }
 
@@ -131,17 +131,17 @@ namespace Keyence.VkViewer.RemoteOperation.Client
             catch (CommunicationException)
             {
                 stroke = default(XyStageStroke);
-                return VK_Result.VK_CommunicationFailed;
+                return VK_Result.CommunicationFailed;
             }
             catch (TimeoutException)
             {
                 stroke = default(XyStageStroke);
-                return VK_Result.VK_CommunicationTimeout;
+                return VK_Result.Timeout;
             }
             catch (Exception)
             {
                 stroke = default(XyStageStroke);
-                return VK_Result.VK_UnknownError;
+                return VK_Result.Fail;
             }           
         }
 
@@ -157,17 +157,17 @@ namespace Keyence.VkViewer.RemoteOperation.Client
             catch (CommunicationException)
             {
                 speed = default(XyStageSpeed);
-                return VK_Result.VK_CommunicationFailed;
+                return VK_Result.CommunicationFailed;
             }
             catch (TimeoutException)
             {
                 speed = default(XyStageSpeed);
-                return VK_Result.VK_CommunicationTimeout;
+                return VK_Result.Timeout;
             }
             catch (Exception)
             {
                 speed = default(XyStageSpeed);
-                return VK_Result.VK_UnknownError;
+                return VK_Result.Fail;
             }
         }
 
@@ -179,15 +179,15 @@ namespace Keyence.VkViewer.RemoteOperation.Client
             }
             catch (CommunicationException)
             {
-                return VK_Result.VK_CommunicationFailed;
+                return VK_Result.CommunicationFailed;
             }
             catch (TimeoutException)
             {
-                return VK_Result.VK_CommunicationTimeout;
+                return VK_Result.Timeout;
             }
             catch (Exception)
             {
-                return VK_Result.VK_UnknownError;
+                return VK_Result.Fail;
             }
         }
 
@@ -203,17 +203,17 @@ namespace Keyence.VkViewer.RemoteOperation.Client
             catch (CommunicationException)
             {
                 length = 0;
-                return VK_Result.VK_CommunicationFailed;
+                return VK_Result.CommunicationFailed;
             }
             catch (TimeoutException)
             {
                 length = 0;
-                return VK_Result.VK_CommunicationTimeout;
+                return VK_Result.Timeout;
             }
             catch (Exception)
             {
                 length = 0;
-                return VK_Result.VK_UnknownError;
+                return VK_Result.Fail;
             }
         }
 
@@ -228,15 +228,15 @@ namespace Keyence.VkViewer.RemoteOperation.Client
             }
             catch (CommunicationException)
             {
-                return VK_Result.VK_CommunicationFailed;
+                return VK_Result.CommunicationFailed;
             }
             catch (TimeoutException)
             {
-                return VK_Result.VK_CommunicationTimeout;
+                return VK_Result.Timeout;
             }
             catch (Exception)
             {
-                return VK_Result.VK_UnknownError;
+                return VK_Result.Fail;
             }
         }
 
@@ -249,17 +249,17 @@ namespace Keyence.VkViewer.RemoteOperation.Client
             catch (CommunicationException)
             {
                 enabled = default(bool);
-                return VK_Result.VK_CommunicationFailed;
+                return VK_Result.CommunicationFailed;
             }
             catch (TimeoutException)
             {
                 enabled = default(bool);
-                return VK_Result.VK_CommunicationTimeout;
+                return VK_Result.Timeout;
             }
             catch (Exception)
             {
                 enabled = default(bool);
-                return VK_Result.VK_UnknownError;
+                return VK_Result.Fail;
             }
         }
 
@@ -274,15 +274,15 @@ namespace Keyence.VkViewer.RemoteOperation.Client
             }
             catch (CommunicationException)
             {
-                return VK_Result.VK_CommunicationFailed;
+                return VK_Result.CommunicationFailed;
             }
             catch (TimeoutException)
             {
-                return VK_Result.VK_CommunicationTimeout;
+                return VK_Result.Timeout;
             }
             catch (Exception)
             {
-                return VK_Result.VK_UnknownError;
+                return VK_Result.Fail;
             }
         }
 
@@ -294,15 +294,15 @@ namespace Keyence.VkViewer.RemoteOperation.Client
             }
             catch (CommunicationException)
             {
-                return VK_Result.VK_CommunicationFailed;
+                return VK_Result.CommunicationFailed;
             }
             catch (TimeoutException)
             {
-                return VK_Result.VK_CommunicationTimeout;
+                return VK_Result.Timeout;
             }
             catch (Exception)
             {
-                return VK_Result.VK_UnknownError;
+                return VK_Result.Fail;
             }
         }
 

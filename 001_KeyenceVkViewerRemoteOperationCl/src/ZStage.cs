@@ -27,17 +27,17 @@ namespace Keyence.VkViewer.RemoteOperation.Client
             catch (CommunicationException)
             {
                 value = default(int);
-                return VK_Result.VK_CommunicationFailed;
+                return VK_Result.CommunicationFailed;
             }
             catch (TimeoutException)
             {
                 value = default(int);
-                return VK_Result.VK_CommunicationTimeout;
+                return VK_Result.Timeout;
             }
             catch (Exception)
             {
                 value = default(int);
-                return VK_Result.VK_UnknownError;
+                return VK_Result.Fail;
             }
         }
 
@@ -53,15 +53,15 @@ namespace Keyence.VkViewer.RemoteOperation.Client
             }
             catch (CommunicationException)
             {
-                return VK_Result.VK_CommunicationFailed;
+                return VK_Result.CommunicationFailed;
             }
             catch (TimeoutException)
             {
-                return VK_Result.VK_CommunicationTimeout;
+                return VK_Result.Timeout;
             }
             catch (Exception)
             {
-                return VK_Result.VK_UnknownError;
+                return VK_Result.Fail;
             }
         }
 
@@ -73,15 +73,15 @@ namespace Keyence.VkViewer.RemoteOperation.Client
             }
             catch (CommunicationException)
             {
-                return VK_Result.VK_CommunicationFailed;
+                return VK_Result.CommunicationFailed;
             }
             catch (TimeoutException)
             {
-                return VK_Result.VK_CommunicationTimeout;
+                return VK_Result.Timeout;
             }
             catch (Exception)
             {
-                return VK_Result.VK_UnknownError;
+                return VK_Result.Fail;
             }
         }
 
@@ -96,15 +96,15 @@ namespace Keyence.VkViewer.RemoteOperation.Client
             }
             catch (CommunicationException)
             {
-                return VK_Result.VK_CommunicationFailed;
+                return VK_Result.CommunicationFailed;
             }
             catch (TimeoutException)
             {
-                return VK_Result.VK_CommunicationTimeout;
+                return VK_Result.Timeout;
             }
             catch (Exception)
             {
-                return VK_Result.VK_UnknownError;
+                return VK_Result.Fail;
             }
         }
     }

@@ -82,7 +82,7 @@ namespace Keyence.VkViewer.RemoteOperation.Client.InterProcessCommunication
             {
                 communicationObject.Abort();
                 // Unexpected exceptions are rethrown after abort, and VkObject turns them into
-                // VK_UnknownError.
+                // Fail.
                 throw;
             }
         }

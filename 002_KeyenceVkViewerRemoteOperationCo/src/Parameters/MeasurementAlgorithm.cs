@@ -18,6 +18,11 @@ namespace Keyence.VkViewer.RemoteOperation.Communication.Parameters
         /// <summary>
         ///  RPDII法
         /// </summary>
-        RPDII
+        RPDII,
+
+        /// <summary>
+        ///  Z補正レーザー法
+        /// </summary>
+        ZCorrectedLaser
     }
 }

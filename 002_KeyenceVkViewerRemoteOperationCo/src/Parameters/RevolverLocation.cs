@@ -33,6 +33,11 @@ namespace Keyence.VkViewer.RemoteOperation.Communication.Parameters
         /// <summary>
         ///  リボルバ6
         /// </summary>
-        Revolver6
+        Revolver6,
+
+        /// <summary>
+        ///  不明
+        /// </summary>
+        Unknown
     }
 }

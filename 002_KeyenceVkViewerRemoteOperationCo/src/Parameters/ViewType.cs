@@ -14,5 +14,10 @@ namespace Keyence.VkViewer.RemoteOperation.Communication.Parameters
         ///  レーザー画像
         /// </summary>
         Laser,
+
+        /// <summary>
+        ///  ライブ画像
+        /// </summary>
+        Live
     }
 }
