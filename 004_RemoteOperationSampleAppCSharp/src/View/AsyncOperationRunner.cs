@@ -61,7 +61,7 @@ namespace RemoteOperation.SampleApp.CSharp.View
             {
                 // 操作開始
                 var result = action(service);
-                if (result != VK_Result.VK_OK)
+                if (result != VK_Result.Success)
                 {
                     return result;
                 }
@@ -71,7 +71,7 @@ namespace RemoteOperation.SampleApp.CSharp.View
                 while (isRunning)
                 {
                     result = service.GetIsRunning(out isRunning);
-                    if (result != VK_Result.VK_OK)
+                    if (result != VK_Result.Success)
                     {
                         return result;
                     }
@@ -81,15 +81,15 @@ namespace RemoteOperation.SampleApp.CSharp.View
                     token.WaitHandle.WaitOne(100);
 
                     // Runs on every pass even with no request pending; the cancel action must
-                    // return VK_OK when there is nothing to do, or polling stops.
+                    // return Success when there is nothing to do, or polling stops.
                     result = cancelAction(service, token);
-                    if (result != VK_Result.VK_OK)
+                    if (result != VK_Result.Success)
                     {
                         return result;
                     }
                 }
 
-                return VK_Result.VK_OK;
+                return VK_Result.Success;
             });
 
             ErrorMessageUtility.ShowErrorIfFailed(owner, res);
@@ -104,7 +104,7 @@ namespace RemoteOperation.SampleApp.CSharp.View
                 return asyncOperationService.Cancel();
             }
 
-            return VK_Result.VK_OK;
+            return VK_Result.Success;
         }
 
         /// <summary>
@@ -126,7 +126,7 @@ namespace RemoteOperation.SampleApp.CSharp.View
                 return asyncOperationService.StopMeasurement(true);
             }
 
-            return VK_Result.VK_OK;
+            return VK_Result.Success;
         }
     }
 }

@@ -82,7 +82,7 @@ namespace RemoteOperation.SampleApp.CSharp.View
         private void RefreshBrightnessEnabled()
         {
             // If the lens query fails, enabled states are left as they were rather than reset.
-            if (_vkObject.Lens.GetCurrentLensInformation(out LensInformation info) == VK_Result.VK_OK)
+            if (_vkObject.Lens.GetCurrentLensInformation(out LensInformation info) == VK_Result.Success)
             {
                 // With an interferometry lens only manual exposure and the interferometry group
                 // stay usable; otherwise that group is disabled and the rest enabled.
@@ -103,7 +103,7 @@ namespace RemoteOperation.SampleApp.CSharp.View
         private void InitializeCameraBrightnessAutoTarget()
         {
             if (_vkObject.MeasureParameterControl.GetCameraBrightnessAutoTarget(out byte target) ==
-                VK_Result.VK_OK)
+                VK_Result.Success)
             {
                 _numericUpDownAutoExposureTarget.Value = target;
             }
@@ -115,7 +115,7 @@ namespace RemoteOperation.SampleApp.CSharp.View
         private void InitializeCameraManualExposure()
         {
             if (_vkObject.MeasureParameterControl.GetCameraManualExposure(out double exposure) ==
-                VK_Result.VK_OK)
+                VK_Result.Success)
             {
                 // 露光時間[ns]→[us]
                 var value = (decimal)(exposure / 1e3);
@@ -135,7 +135,7 @@ namespace RemoteOperation.SampleApp.CSharp.View
         /// </summary>
         private void InitializeLuminousControl()
         {
-            if (_vkObject.MeasureParameterControl.GetCameraAutoExposureEnabled(out bool enabled) == VK_Result.VK_OK)
+            if (_vkObject.MeasureParameterControl.GetCameraAutoExposureEnabled(out bool enabled) == VK_Result.Success)
             {
                 _radioButtonAutoLuminousControl.Checked = enabled;
                 _radioButtonManualLuminousControl.Checked = !enabled;
@@ -147,7 +147,7 @@ namespace RemoteOperation.SampleApp.CSharp.View
         /// </summary>
         private void InitializeCheckBoxEdgeEnhancementEnabled()
         {
-            if (_vkObject.MeasureParameterControl.GetCameraEdgeEnhancementEnabled(out bool enabled) == VK_Result.VK_OK)
+            if (_vkObject.MeasureParameterControl.GetCameraEdgeEnhancementEnabled(out bool enabled) == VK_Result.Success)
             {
                 _checkBoxEdgeEnhancementEnabled.Checked = enabled;
             }
@@ -159,7 +159,7 @@ namespace RemoteOperation.SampleApp.CSharp.View
         private void InitializeNumericUpDownEdgeEnhancementStrength()
         {
             if (_vkObject.MeasureParameterControl.GetCameraEdgeEnhancementStrength(out double strength) ==
-                VK_Result.VK_OK)
+                VK_Result.Success)
             {
                 // Assigned without clamping; a device value outside the control's 0 to 10 range
                 // throws here.
@@ -173,7 +173,7 @@ namespace RemoteOperation.SampleApp.CSharp.View
         private void InitializeNumericUpDownDigitalGain()
         {
             if (_vkObject.MeasureParameterControl.GetDigitalGain(out double gain) ==
-                VK_Result.VK_OK)
+                VK_Result.Success)
             {
                 // Assigned without clamping; a device value outside the control's 0 to 24 range
                 // throws here.
@@ -186,7 +186,7 @@ namespace RemoteOperation.SampleApp.CSharp.View
         /// </summary>
         private void InitializeAutoSaturateAdjust()
         {
-            if (_vkObject.MeasureParameterControl.GetAutoSaturateAdjust(out bool enabled) == VK_Result.VK_OK)
+            if (_vkObject.MeasureParameterControl.GetAutoSaturateAdjust(out bool enabled) == VK_Result.Success)
             {
                 _checkBoxAutoSaturateAdjust.Checked = enabled;
             }

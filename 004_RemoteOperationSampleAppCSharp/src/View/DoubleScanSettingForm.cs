@@ -39,7 +39,7 @@ namespace RemoteOperation.SampleApp.CSharp.View
 		{
 			int laserGain;
 			var result = _vkObject.MeasureParameterControl.GetLaserGain2(out laserGain);
-			if (result == VK_Result.NORMAL)
+			if (result == VK_Result.Success)
 			{
 				_numericUpDownLaserGain.Value = laserGain;
 			}
@@ -52,7 +52,7 @@ namespace RemoteOperation.SampleApp.CSharp.View
 			_comboBoxLaserNdFilter.DataSource = Enum.GetValues(typeof(LaserNdFilter));
 
 			LaserNdFilter filter;
-			if (_vkObject.MeasureParameterControl.GetNdFilter2(out filter) == VK_Result.NORMAL)
+			if (_vkObject.MeasureParameterControl.GetNdFilter2(out filter) == VK_Result.Success)
 			{
 				_comboBoxLaserNdFilter.SelectedItem = filter;
 			}
@@ -73,7 +73,7 @@ namespace RemoteOperation.SampleApp.CSharp.View
 			int currentLaserGain;
 			var result = _vkObject.MeasureParameterControl.GetLaserGain2(out currentLaserGain);
 
-			if (result == VK_Result.NORMAL)
+			if (result == VK_Result.Success)
 			{
 				_numericUpDownLaserGain.Value = currentLaserGain;
 			}

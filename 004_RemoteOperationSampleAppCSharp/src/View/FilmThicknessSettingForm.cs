@@ -40,7 +40,7 @@ namespace RemoteOperation.SampleApp.CSharp.View
 		{
 			bool isThicknessParameterAuto;
 			var result = _vkObject.MeasureParameterControl.GetThicknessParameterAuto(out isThicknessParameterAuto);
-			if (result == VK_Result.NORMAL)
+			if (result == VK_Result.Success)
 			{
 				_checkBoxThicknessParameterAuto.Checked = isThicknessParameterAuto;
 			}
@@ -53,7 +53,7 @@ namespace RemoteOperation.SampleApp.CSharp.View
 		{
 			int sensitivity;
 			var result = _vkObject.MeasureParameterControl.GetSensitivity(out sensitivity);
-			if (result == VK_Result.NORMAL)
+			if (result == VK_Result.Success)
 			{
 				// The designer range is -50 to 50. A value the instrument returns outside that
 				// range makes the NumericUpDown throw.
@@ -65,7 +65,7 @@ namespace RemoteOperation.SampleApp.CSharp.View
 		{
 			int peakDetectLevelMargin;
 			var result = _vkObject.MeasureParameterControl.GetPeakDetectLevelMargin(out peakDetectLevelMargin);
-			if (result == VK_Result.NORMAL)
+			if (result == VK_Result.Success)
 			{
 				_numericUpDownPeakDetectLevelMargin.Value = peakDetectLevelMargin;
 			}
@@ -75,7 +75,7 @@ namespace RemoteOperation.SampleApp.CSharp.View
 		{
 			int standardThickness;
 			var result = _vkObject.MeasureParameterControl.GetStandardThickness(out standardThickness);
-			if (result == VK_Result.NORMAL)
+			if (result == VK_Result.Success)
 			{
 				// The designer range is 100 to 999900. The same limit applies as for sensitivity.
 				_numericUpDownStandardThickness.Value = standardThickness;
@@ -89,7 +89,7 @@ namespace RemoteOperation.SampleApp.CSharp.View
 			_comboBoxLayerAdjustFilter.DataSource = Enum.GetValues(typeof(LayerAdjustFilter));
 
 			LayerAdjustFilter filter;
-			if (_vkObject.MeasureParameterControl.GetLayerAdjustFilter(out filter) == VK_Result.NORMAL)
+			if (_vkObject.MeasureParameterControl.GetLayerAdjustFilter(out filter) == VK_Result.Success)
 			{
 				_comboBoxLayerAdjustFilter.SelectedItem = filter;
 			}

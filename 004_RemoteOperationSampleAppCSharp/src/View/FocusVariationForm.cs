@@ -43,7 +43,7 @@ namespace RemoteOperation.SampleApp.CSharp.View
 			ComboBoxCameraZPitch.DataSource = Enum.GetValues(typeof(CameraPitch));
 
 			CameraPitch cameraPitch;
-			if (_vkObject.MeasureParameterControl.GetCameraPitch(out cameraPitch) == VK_Result.NORMAL)
+			if (_vkObject.MeasureParameterControl.GetCameraPitch(out cameraPitch) == VK_Result.Success)
 			{
 				ComboBoxCameraZPitch.SelectedItem = cameraPitch;
 			}
@@ -54,7 +54,7 @@ namespace RemoteOperation.SampleApp.CSharp.View
 			ComboBoxCameraScanQuality.DataSource = Enum.GetValues(typeof(CameraMeasurementSize));
 
 			CameraMeasurementSize cameraMeasurementSize;
-			if (_vkObject.MeasureParameterControl.GetCameraMeasurementSize(out cameraMeasurementSize) == VK_Result.NORMAL)
+			if (_vkObject.MeasureParameterControl.GetCameraMeasurementSize(out cameraMeasurementSize) == VK_Result.Success)
 			{
 				ComboBoxCameraScanQuality.SelectedItem = cameraMeasurementSize;
 			}
@@ -63,7 +63,7 @@ namespace RemoteOperation.SampleApp.CSharp.View
 		private void InitializeCheckBoxHdr()
 		{
 			bool hdrEnabled;
-			if (_vkObject.MeasureParameterControl.GetHdrEnabled(out hdrEnabled) == VK_Result.NORMAL)
+			if (_vkObject.MeasureParameterControl.GetHdrEnabled(out hdrEnabled) == VK_Result.Success)
 			{
 				CheckBoxHdr.Checked = hdrEnabled;
 			}
@@ -72,7 +72,7 @@ namespace RemoteOperation.SampleApp.CSharp.View
 		private void InitializeCheckBoxCameraAutoZRange()
 		{
 			bool autoZRangeEnabled;
-			if (_vkObject.MeasureParameterControl.GetAutoZRangeEnabled(out autoZRangeEnabled) == VK_Result.NORMAL)
+			if (_vkObject.MeasureParameterControl.GetAutoZRangeEnabled(out autoZRangeEnabled) == VK_Result.Success)
 			{
 				CheckBoxCameraAutoZRange.Checked = autoZRangeEnabled;
 			}
@@ -81,7 +81,7 @@ namespace RemoteOperation.SampleApp.CSharp.View
 		private void InitializeCheckBoxCutZeroLevel()
 		{
 			bool isEnabled;
-			if (_vkObject.MeasureParameterControl.GetNoiseToHeightZeroFilterForCameraEnabled(out isEnabled) == VK_Result.NORMAL)
+			if (_vkObject.MeasureParameterControl.GetNoiseToHeightZeroFilterForCameraEnabled(out isEnabled) == VK_Result.Success)
 			{
 				_checkBoxCutZeroLevel.Checked = isEnabled;
 			}
@@ -148,7 +148,7 @@ namespace RemoteOperation.SampleApp.CSharp.View
 
 			// Reads the setting back after writing it. A failed read is reported on its own, and a
 			// read that works but shows a value other than the box is reported as
-			// ERR_INVALID_COMBINATION. This means one change can show up to three errors.
+			// InvalidParameter. This means one change can show up to three errors.
 			ErrorMessageUtility.ShowErrorIfFailed(this, _vkObject.MeasureParameterControl.SetNoiseToHeightZeroFilterForCameraEnabled(_checkBoxCutZeroLevel.Checked));
 
 			// Starts false so that the later comparison has a value even if the read fails.
@@ -157,7 +157,7 @@ namespace RemoteOperation.SampleApp.CSharp.View
 			ErrorMessageUtility.ShowErrorIfFailed(this, getResult);
 
 			// 設定の変更ができたか確認する
-			ErrorMessageUtility.ShowErrorIfFailed(this, isSame == _checkBoxCutZeroLevel.Checked ? VK_Result.NORMAL : VK_Result.ERR_INVALID_COMBINATION);
+			ErrorMessageUtility.ShowErrorIfFailed(this, isSame == _checkBoxCutZeroLevel.Checked ? VK_Result.Success : VK_Result.InvalidParameter);
 		}
 	}
 }

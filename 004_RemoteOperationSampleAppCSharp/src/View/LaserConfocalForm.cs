@@ -66,7 +66,7 @@ namespace RemoteOperation.SampleApp.CSharp.View
             AverageTimes averageTimes;
             // If the read fails, the combo box keeps the first enum value from data binding and
             // does not reflect the device.
-            if (_vkObject.MeasureParameterControl.GetAverageTimes(out averageTimes) == VK_Result.SUCCESS)
+            if (_vkObject.MeasureParameterControl.GetAverageTimes(out averageTimes) == VK_Result.Success)
             {
                 ComboBoxScanAverageTimes.SelectedItem = averageTimes;
             }
@@ -75,20 +75,20 @@ namespace RemoteOperation.SampleApp.CSharp.View
         private void InitializeMeasurementAlgorithm()
         {
             MeasurementAlgorithm measurementAlgorithm;
-            if (_vkObject.MeasureParameterControl.GetMeasurementAlgorithm(out measurementAlgorithm) == VK_Result.SUCCESS)
+            if (_vkObject.MeasureParameterControl.GetMeasurementAlgorithm(out measurementAlgorithm) == VK_Result.Success)
             {
                 // All three are assigned so that exactly the matching button ends up checked. The
                 // checks inside the handlers are suppressed while the flag is set.
-                _radioButtonRpd.Checked = measurementAlgorithm == MeasurementAlgorithm.Rpd;
-                _radioButtonRpd1.Checked = measurementAlgorithm == MeasurementAlgorithm.Rpd1;
-                _radioButtonRpd2.Checked = measurementAlgorithm == MeasurementAlgorithm.Rpd2;
+                _radioButtonRpd.Checked = measurementAlgorithm == MeasurementAlgorithm.RPD;
+                _radioButtonRpd1.Checked = measurementAlgorithm == MeasurementAlgorithm.RPDI;
+                _radioButtonRpd2.Checked = measurementAlgorithm == MeasurementAlgorithm.RPDII;
             }
         }
 
         private void InitializeNumericUpDownLinePosition()
         {
             int linePosition;
-            if (_vkObject.MeasureParameterControl.GetLinePosition(out linePosition) == VK_Result.SUCCESS)
+            if (_vkObject.MeasureParameterControl.GetLinePosition(out linePosition) == VK_Result.Success)
             {
                 // NumericUpDown throws ArgumentOutOfRangeException for values outside 0 to 767,
                 // the range set in the designer. The device must report a line position in that
@@ -101,7 +101,7 @@ namespace RemoteOperation.SampleApp.CSharp.View
         {
             ComboBoxLaserZPitch.DataSource = Enum.GetValues(typeof(LaserPitch));
             LaserPitch laserPitch;
-            if (_vkObject.MeasureParameterControl.GetLaserPitch(out laserPitch) == VK_Result.SUCCESS)
+            if (_vkObject.MeasureParameterControl.GetLaserPitch(out laserPitch) == VK_Result.Success)
             {
                 ComboBoxLaserZPitch.SelectedItem = laserPitch;
             }
@@ -111,7 +111,7 @@ namespace RemoteOperation.SampleApp.CSharp.View
         {
             ComboBoxWdr.DataSource = Enum.GetValues(typeof(DoubleScanEnabled));
             DoubleScanEnabled doubleScanEnabled;
-            if (_vkObject.MeasureParameterControl.GetDoubleScanMode(out doubleScanEnabled) == VK_Result.SUCCESS)
+            if (_vkObject.MeasureParameterControl.GetDoubleScanMode(out doubleScanEnabled) == VK_Result.Success)
             {
                 ComboBoxWdr.SelectedItem = doubleScanEnabled;
             }
@@ -124,7 +124,7 @@ namespace RemoteOperation.SampleApp.CSharp.View
         {
             ComboBoxScanMode.DataSource = Enum.GetValues(typeof(MeasurementMode));
             MeasurementMode measurementMode;
-            if (_vkObject.MeasureParameterControl.GetMeasurementMode(out measurementMode) == VK_Result.SUCCESS)
+            if (_vkObject.MeasureParameterControl.GetMeasurementMode(out measurementMode) == VK_Result.Success)
             {
                 ComboBoxScanMode.SelectedItem = measurementMode;
             }
@@ -137,7 +137,7 @@ namespace RemoteOperation.SampleApp.CSharp.View
         {
             ComboBoxScanQuality.DataSource = Enum.GetValues(typeof(LaserMeasurementSize));
             LaserMeasurementSize laserMeasurementSize;
-            if (_vkObject.MeasureParameterControl.GetLaserMeasurementSize(out laserMeasurementSize) == VK_Result.SUCCESS)
+            if (_vkObject.MeasureParameterControl.GetLaserMeasurementSize(out laserMeasurementSize) == VK_Result.Success)
             {
                 ComboBoxScanQuality.SelectedItem = laserMeasurementSize;
             }
@@ -146,13 +146,13 @@ namespace RemoteOperation.SampleApp.CSharp.View
         private void InitializeCheckBoxFineMode()
         {
             bool fineModeEnabled;
-            if (_vkObject.MeasureParameterControl.GetFineModeEnabled(out fineModeEnabled) == VK_Result.SUCCESS)
+            if (_vkObject.MeasureParameterControl.GetFineModeEnabled(out fineModeEnabled) == VK_Result.Success)
             {
                 _checkBoxFineMode.Checked = fineModeEnabled;
             }
 
             bool colorEnabled;
-            if (_vkObject.MeasureParameterControl.GetColorPeakEnabled(out colorEnabled) == VK_Result.SUCCESS)
+            if (_vkObject.MeasureParameterControl.GetColorPeakEnabled(out colorEnabled) == VK_Result.Success)
             {
                 _checkBoxColorPeak.Checked = colorEnabled;
             }
@@ -161,7 +161,7 @@ namespace RemoteOperation.SampleApp.CSharp.View
         private void InitializeCheckBoxCutZeroLevel()
         {
             bool enabled;
-            if (_vkObject.MeasureParameterControl.GetNoiseToHeightZeroFilterForLaserEnabled(out enabled) == VK_Result.SUCCESS)
+            if (_vkObject.MeasureParameterControl.GetNoiseToHeightZeroFilterForLaserEnabled(out enabled) == VK_Result.Success)
             {
                 _checkBoxCutZeroLevel.Checked = enabled;
             }
@@ -170,7 +170,7 @@ namespace RemoteOperation.SampleApp.CSharp.View
         private void InitializeCheckBoxCorrectReciprocating()
         {
             bool enabled;
-            if (_vkObject.MeasureParameterControl.GetCorrectReciprocating(out enabled) == VK_Result.SUCCESS)
+            if (_vkObject.MeasureParameterControl.GetCorrectReciprocating(out enabled) == VK_Result.Success)
             {
                 _checkBoxCorrectReciprocating.Checked = enabled;
             }
@@ -314,9 +314,9 @@ namespace RemoteOperation.SampleApp.CSharp.View
 
         private void UpdateButtonPmtGain2SettinStatus(DoubleScanEnabled doubleScanEnabled)
         {
-            // The gain dialog only applies to WdrDouble. Any other mode disables the button and
+            // The gain dialog only applies to OnManualBrightness. Any other mode disables the button and
             // closes an open dialog.
-            var enabled = doubleScanEnabled == DoubleScanEnabled.WdrDouble;
+            var enabled = doubleScanEnabled == DoubleScanEnabled.OnManualBrightness;
             ButtonPmtGain2Setting.Enabled = enabled;
             if (!enabled)
             {
@@ -329,9 +329,9 @@ namespace RemoteOperation.SampleApp.CSharp.View
 
         private void UpdateButtonFilmThicknessSettingStatus(MeasurementMode measurementMode)
         {
-            // The film-thickness dialog applies only to Thickness and BowAndThickness. Any other
+            // The film-thickness dialog applies only to FilmThickness and TopLayer. Any other
             // mode disables the button and closes an open dialog.
-            var enabled = measurementMode == MeasurementMode.Thickness || measurementMode == MeasurementMode.BowAndThickness;
+            var enabled = measurementMode == MeasurementMode.FilmThickness || measurementMode == MeasurementMode.TopLayer;
             ButtonFilmThicknessSetting.Enabled = enabled;
             if (!enabled)
             {
@@ -348,11 +348,11 @@ namespace RemoteOperation.SampleApp.CSharp.View
             }
             ErrorMessageUtility.ShowErrorIfFailed(this, _vkObject.MeasureParameterControl.SetNoiseToHeightZeroFilterForLaserEnabled(_checkBoxCutZeroLevel.Checked));
             // The setting is read back after writing. If the device kept a different value, the
-            // mismatch is reported as ERR_INVALID_PARAM even though the write itself returned a
+            // mismatch is reported as InvalidParameter even though the write itself returned a
             // result.
             bool result;
             ErrorMessageUtility.ShowErrorIfFailed(this, _vkObject.MeasureParameterControl.GetNoiseToHeightZeroFilterForLaserEnabled(out result));
-            ErrorMessageUtility.ShowErrorIfFailed(this, result == _checkBoxCutZeroLevel.Checked ? VK_Result.SUCCESS : VK_Result.ERR_INVALID_PARAM);
+            ErrorMessageUtility.ShowErrorIfFailed(this, result == _checkBoxCutZeroLevel.Checked ? VK_Result.Success : VK_Result.InvalidParameter);
         }
 
         private void _checkBoxCorrectReciprocating_CheckedChanged(object sender, EventArgs e)
@@ -386,9 +386,9 @@ namespace RemoteOperation.SampleApp.CSharp.View
                 return;
             }
             // Reads the state of all three buttons, so whichever button's event arrives, the
-            // algorithm sent is the one now checked. Rpd2 is the fallback when neither of the
+            // algorithm sent is the one now checked. RPDII is the fallback when neither of the
             // others is checked, and it is also the designer default.
-            var measurementAlgorithm = _radioButtonRpd.Checked ? MeasurementAlgorithm.Rpd : (_radioButtonRpd1.Checked ? MeasurementAlgorithm.Rpd1 : MeasurementAlgorithm.Rpd2);
+            var measurementAlgorithm = _radioButtonRpd.Checked ? MeasurementAlgorithm.RPD : (_radioButtonRpd1.Checked ? MeasurementAlgorithm.RPDI : MeasurementAlgorithm.RPDII);
             ErrorMessageUtility.ShowErrorIfFailed(this, _vkObject.MeasureParameterControl.SetMeasurementAlgorithm(measurementAlgorithm));
         }
     }

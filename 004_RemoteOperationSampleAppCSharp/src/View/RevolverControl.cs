@@ -36,12 +36,12 @@ namespace RemoteOperation.SampleApp.CSharp.View
             // dereferences it, so a click or tick before Initialize throws.
             _vkObject = vkObject;
             //Get magnification
-            SetLensMagnification(RevolverLocation.Lens1, ButtonRevolver1);
-            SetLensMagnification(RevolverLocation.Lens2, ButtonRevolver2);
-            SetLensMagnification(RevolverLocation.Lens3, ButtonRevolver3);
-            SetLensMagnification(RevolverLocation.Lens4, ButtonRevolver4);
-            SetLensMagnification(RevolverLocation.Lens5, ButtonRevolver5);
-            SetLensMagnification(RevolverLocation.Lens6, ButtonRevolver6);
+            SetLensMagnification(RevolverLocation.Revolver1, ButtonRevolver1);
+            SetLensMagnification(RevolverLocation.Revolver2, ButtonRevolver2);
+            SetLensMagnification(RevolverLocation.Revolver3, ButtonRevolver3);
+            SetLensMagnification(RevolverLocation.Revolver4, ButtonRevolver4);
+            SetLensMagnification(RevolverLocation.Revolver5, ButtonRevolver5);
+            SetLensMagnification(RevolverLocation.Revolver6, ButtonRevolver6);
 
             // The timer starts only after all six buttons are labelled, so the first tick never
             // races the setup. Its interval comes from the designer defaults, since none is set
@@ -93,7 +93,7 @@ namespace RemoteOperation.SampleApp.CSharp.View
         {
             // The move result goes to the error helper with this control as owner. The displayed
             // current lens changes only on a later timer tick.
-            ErrorMessageUtility.ShowErrorIfFailed( this, _vkObject.Lens.MoveRevolverPosition( RevolverLocation.Lens1 ) );
+            ErrorMessageUtility.ShowErrorIfFailed( this, _vkObject.Lens.MoveRevolverPosition( RevolverLocation.Revolver1 ) );
         }
 
         /// <summary>
@@ -103,7 +103,7 @@ namespace RemoteOperation.SampleApp.CSharp.View
         /// <param name="e"></param>
         private void ButtonRevolver2_Click( object sender, EventArgs e )
         {
-            ErrorMessageUtility.ShowErrorIfFailed( this, _vkObject.Lens.MoveRevolverPosition( RevolverLocation.Lens2 ) );
+            ErrorMessageUtility.ShowErrorIfFailed( this, _vkObject.Lens.MoveRevolverPosition( RevolverLocation.Revolver2 ) );
         }
 
         /// <summary>
@@ -113,7 +113,7 @@ namespace RemoteOperation.SampleApp.CSharp.View
         /// <param name="e"></param>
         private void ButtonRevolver3_Click( object sender, EventArgs e )
         {
-            ErrorMessageUtility.ShowErrorIfFailed( this, _vkObject.Lens.MoveRevolverPosition( RevolverLocation.Lens3 ) );
+            ErrorMessageUtility.ShowErrorIfFailed( this, _vkObject.Lens.MoveRevolverPosition( RevolverLocation.Revolver3 ) );
         }
 
         /// <summary>
@@ -123,7 +123,7 @@ namespace RemoteOperation.SampleApp.CSharp.View
         /// <param name="e"></param>
         private void ButtonRevolver4_Click( object sender, EventArgs e )
         {
-            ErrorMessageUtility.ShowErrorIfFailed( this, _vkObject.Lens.MoveRevolverPosition( RevolverLocation.Lens4 ) );
+            ErrorMessageUtility.ShowErrorIfFailed( this, _vkObject.Lens.MoveRevolverPosition( RevolverLocation.Revolver4 ) );
         }
 
         /// <summary>
@@ -133,7 +133,7 @@ namespace RemoteOperation.SampleApp.CSharp.View
         /// <param name="e"></param>
         private void ButtonRevolver5_Click( object sender, EventArgs e )
         {
-            ErrorMessageUtility.ShowErrorIfFailed( this, _vkObject.Lens.MoveRevolverPosition( RevolverLocation.Lens5 ) );
+            ErrorMessageUtility.ShowErrorIfFailed( this, _vkObject.Lens.MoveRevolverPosition( RevolverLocation.Revolver5 ) );
         }
 
         /// <summary>
@@ -143,7 +143,7 @@ namespace RemoteOperation.SampleApp.CSharp.View
         /// <param name="e"></param>
         private void ButtonRevolver6_Click( object sender, EventArgs e )
         {
-            ErrorMessageUtility.ShowErrorIfFailed( this, _vkObject.Lens.MoveRevolverPosition( RevolverLocation.Lens6 ) );
+            ErrorMessageUtility.ShowErrorIfFailed( this, _vkObject.Lens.MoveRevolverPosition( RevolverLocation.Revolver6 ) );
         }
 
         /// <summary>

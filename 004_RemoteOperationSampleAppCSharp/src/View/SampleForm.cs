@@ -503,11 +503,11 @@ namespace RemoteOperation.SampleApp.CSharp.View
         /// <param name="e">イベント</param>
         private void _buttonEstimatePlaneAngle_Click(object sender, EventArgs e)
         {
-            // EternalError is the starting value for when the delegate never assigns a result.
-            VK_Result scanResult = VK_Result.EternalError;
+            // Fail is the starting value for when the delegate never assigns a result.
+            VK_Result scanResult = VK_Result.Fail;
             // The outcome is recorded in scanResult from inside the delegate, and this method
             // reads it once RunAsyncOperation returns. That only works if the runner has finished
-            // calling the delegate by then. If the delegate never runs, the EternalError start
+            // calling the delegate by then. If the delegate never runs, the Fail start
             // value causes an early return.
             AsyncOperationRunner.RunAsyncOperation(this._vkObject, this, service =>
                 {
@@ -547,7 +547,7 @@ namespace RemoteOperation.SampleApp.CSharp.View
         /// <param name="e">イベント</param>
         private void _buttonExecuteSpectrum_Click(object sender, EventArgs e)
         {
-            VK_Result scanResult = VK_Result.EternalError;
+            VK_Result scanResult = VK_Result.Fail;
             // Uses the same capture-and-check pattern as plane-angle estimation: the result is
             // read only after the runner returns.
             AsyncOperationRunner.RunAsyncOperation(this._vkObject, this, service =>
@@ -1170,9 +1170,9 @@ namespace RemoteOperation.SampleApp.CSharp.View
         /// <param name="nextSmartHdrMode">次のSMART HDR mode</param>
         private void UpdateSmartHdrSettingEnabled(SmartHdrMode nextSmartHdrMode)
         {
-            // Gain only matters for OptimizedExposure, so the gain label and input are disabled
+            // Gain only matters for Auto, so the gain label and input are disabled
             // for every other mode.
-            bool gainEnabled = nextSmartHdrMode.Equals(SmartHdrMode.OptimizedExposure);
+            bool gainEnabled = nextSmartHdrMode.Equals(SmartHdrMode.Auto);
             this._smartHdrGainLabel.Enabled = gainEnabled;
             this._smartHdrGainNumericUpDown.Enabled = gainEnabled;
         }

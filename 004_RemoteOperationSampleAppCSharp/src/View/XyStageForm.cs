@@ -40,7 +40,7 @@ namespace RemoteOperation.SampleApp.CSharp.View
 			// to it.
 			_isUiUpdating = true;
 			XyStageSpeed currentSpeed;
-			if( _vkObject.XyStage.GetXyStageSpeed( out currentSpeed ) == VK_Result.SUCCESS )
+			if( _vkObject.XyStage.GetXyStageSpeed( out currentSpeed ) == VK_Result.Success )
 			{
 				// Assigning a value outside a NumericUpDown's Minimum/Maximum throws, so device
 				// values beyond the designer ranges would fail here with the flag still set.
@@ -49,13 +49,13 @@ namespace RemoteOperation.SampleApp.CSharp.View
 				NumericUpDownMinSpeed.Value = (decimal)currentSpeed.Start;
 			}
 			XyStageStroke stroke;
-			if( _vkObject.XyStage.GetXyStageStroke( out stroke ) == VK_Result.SUCCESS )
+			if( _vkObject.XyStage.GetXyStageStroke( out stroke ) == VK_Result.Success )
 			{
 				_textBoxStrokeX.Text = stroke.X.ToString( "F3", CultureInfo.InvariantCulture );
 				_textBoxStrokeY.Text = stroke.Y.ToString( "F3", CultureInfo.InvariantCulture );
 			}
 			bool isCorrectionEnabled;
-			if( _vkObject.XyStage.GetXyStageCorrectionEnabled( out isCorrectionEnabled ) == VK_Result.SUCCESS )
+			if( _vkObject.XyStage.GetXyStageCorrectionEnabled( out isCorrectionEnabled ) == VK_Result.Success )
 			{
 				_xyStageCorrection.Checked = isCorrectionEnabled;
 			}
@@ -63,7 +63,7 @@ namespace RemoteOperation.SampleApp.CSharp.View
 			VK_Result result = _vkObject.MeasureParameterControl.GetStitchingEnabled( out enabled );
 			// An unsupported stitching feature disables its controls and skips reading the
 			// stitching position; any other failure only leaves the checkbox as it was.
-			if( result == VK_Result.NON_SUPPORTED_FUNCTION )
+			if( result == VK_Result.NotSupported )
 			{
 				_checkBoxStitchingEnabled.Enabled = false;
 				_numericUpDownSetStitchingXPosition.Enabled = false;
@@ -71,12 +71,12 @@ namespace RemoteOperation.SampleApp.CSharp.View
 			}
 			else
 			{
-				if( result == VK_Result.SUCCESS )
+				if( result == VK_Result.Success )
 				{
 					_checkBoxStitchingEnabled.Checked = enabled;
 				}
 				XyStagePosition stitchingPosition;
-				if( _vkObject.MeasureParameterControl.GetStitchingPosition( out stitchingPosition ) == VK_Result.SUCCESS )
+				if( _vkObject.MeasureParameterControl.GetStitchingPosition( out stitchingPosition ) == VK_Result.Success )
 				{
 					_numericUpDownSetStitchingXPosition.Value = Convert.ToDecimal( stitchingPosition.X );
 					_numericUpDownSetStitchingYPosition.Value = Convert.ToDecimal( stitchingPosition.Y );
@@ -98,7 +98,7 @@ namespace RemoteOperation.SampleApp.CSharp.View
 			XyStagePosition currentPosition;
 			// A failed read skips the whole refresh, so the boxes keep the last good values
 			// instead of being cleared.
-			if( _vkObject.XyStage.GetXyStagePosition( out currentPosition ) != VK_Result.SUCCESS )
+			if( _vkObject.XyStage.GetXyStagePosition( out currentPosition ) != VK_Result.Success )
 			{
 				return;
 			}
@@ -108,7 +108,7 @@ namespace RemoteOperation.SampleApp.CSharp.View
 			Double millimeterPerPulse;
 			// The millimetre display is already updated when this fails; only the pulse display
 			// stays stale.
-			if( _vkObject.XyStage.GetLengthPerPulse( out millimeterPerPulse ) != VK_Result.SUCCESS )
+			if( _vkObject.XyStage.GetLengthPerPulse( out millimeterPerPulse ) != VK_Result.Success )
 			{
 				return;
 			}

@@ -84,9 +84,9 @@ namespace RemoteOperation.SampleApp.CSharp.View
             // which the flag suppresses.
             ComboBoxZStageMovement.DataSource = new object[]
             {
-                RpdPreference.None,
-                RpdPreference.LaserSpeedPriority,
-                RpdPreference.LaserAccuracyPriority
+                RpdPreference.Auto,
+                RpdPreference.Speed,
+                RpdPreference.Quality
             };
             RpdPreference preference;
             if (_vkObject.MeasureParameterControl.GetRpdPreference(out preference) == VK_Result.Success)
