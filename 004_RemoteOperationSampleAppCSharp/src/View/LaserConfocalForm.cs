@@ -49,6 +49,7 @@ namespace RemoteOperation.SampleApp.CSharp.View
             InitializeCheckBoxFineMode();
             InitializeCheckBoxCutZeroLevel();
             InitializeCheckBoxCorrectReciprocating();
+            InitializeCheckBoxPreserveCameraImageOnLineScan();
             InitializeNumericUpDownLinePosition();
             InitializeComboBoxAverageTimes();
             InitializeMeasurementAlgorithm();
@@ -173,6 +174,15 @@ namespace RemoteOperation.SampleApp.CSharp.View
             if (_vkObject.MeasureParameterControl.GetCorrectReciprocating(out enabled) == VK_Result.Success)
             {
                 _checkBoxCorrectReciprocating.Checked = enabled;
+            }
+        }
+
+        private void InitializeCheckBoxPreserveCameraImageOnLineScan()
+        {
+            bool enabled;
+            if (_vkObject.MeasureParameterControl.GetPreserveCameraImageOnLineScan(out enabled) == VK_Result.Success)
+            {
+                _checkBoxPreserveCameraImageOnLineScan.Checked = enabled;
             }
         }
 
