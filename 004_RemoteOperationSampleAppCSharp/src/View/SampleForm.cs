@@ -497,6 +497,26 @@ namespace RemoteOperation.SampleApp.CSharp.View
         }
 
         /// <summary>
+        /// _buttonStart2DFocusSynthesisのClick時イベント。
+        /// </summary>
+        /// <param name="sender">送信元のオブジェクト</param>
+        /// <param name="e">イベント</param>
+        private void _buttonStart2DFocusSynthesis_Click(object sender, EventArgs e)
+        {
+            this.GetBitmap(this.Start2DFocusSynthesis, this._vkObject.MeasureDataControl.Get2DFocusSynthesisImage);
+        }
+
+        /// <summary>
+        /// _buttonStartHdrSnapShotのClick時イベント。
+        /// </summary>
+        /// <param name="sender">送信元のオブジェクト</param>
+        /// <param name="e">イベント</param>
+        private void _buttonStartHdrSnapShot_Click(object sender, EventArgs e)
+        {
+            this.GetBitmap(this.StartHdrSnapshot, this._vkObject.MeasureDataControl.GetHdrSnapshotImage);
+        }
+
+        /// <summary>
         /// _buttonEstimatePlaneAngleのClickイベント。
         /// </summary>
         /// <param name="sender">送信元のオブジェクト</param>
