@@ -19,7 +19,7 @@ namespace RemoteOperation.Clr
             // On failure IntPtr.Zero is returned, so a zero read looks the same as a failed read.
             ulong data = 0;
             VK_Result ret = func.Invoke(layer, ref data);
-            return ret == VK_Result.E_OK ? (IntPtr)data : IntPtr.Zero;
+            return ret == VK_Result.Success ? (IntPtr)data : IntPtr.Zero;
         }
 
         [System.Diagnostics.CodeAnalysis.SuppressMessage("Security", "CA5122:PInvokeDeclarationsShouldNotBeSafeCriticalFxCopRule", Justification = "Required by RemoteOperation")]

@@ -22,4 +22,11 @@ namespace RemoteOperation.Clr
     internal delegate VK_Result ReadShortArrayFunction(ref ushort[] data);
 
     internal delegate VK_Result ReadSizeFunction(ref Size bitmap);
+
+    /// <summary>
+    /// The layer argument selects which layer's value is read into data.
+    /// </summary>
+    internal delegate VK_Result ReadLayerSizeTFunction(int layer, ref ulong data);
+
+    internal delegate VK_Result ReadWStringFunction(ref string data);
 }
