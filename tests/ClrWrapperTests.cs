@@ -132,6 +132,17 @@ namespace RemoteOperation.Tests
         }
 
         [Fact]
+        public void AFailedConversionIsNg()
+        {
+            var palette = new Bitmap(2, 2, PixelFormat.Format8bppIndexed);
+
+            Assert.Equal(CVK_RESULT.RESULT_NG, _converter.ConvertBitmapToFullColorLight(palette, out Bitmap color));
+            Assert.Equal(CVK_RESULT.RESULT_NG, _converter.ConvertBitmapToMonochromeLight(palette, out Bitmap gray));
+            Assert.Null(color);
+            Assert.Null(gray);
+        }
+
+        [Fact]
         public void ImageViewCapturesTheScreenInItsLayout()
         {
             Size single = Capture().Size;

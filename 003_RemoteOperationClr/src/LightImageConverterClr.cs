@@ -32,6 +32,8 @@ namespace RemoteOperation.Clr
                 IntPtr _ptr = new _DataWrapperIntPtr<Bitmap>(source);
                 var result = RemoteOperation.Client.__LightImageConverterClr.ConvertBitmapToFullColorLight(
                     m_NativePtr, _ptr.ToPointer(), out var aDest);
+                if (result != 0)
+                    return (CVK_RESULT)_RESULT.RESULT_NG;
                 // The output handle is turned back into a managed Bitmap, which the caller then
                 // owns.
                 destination = miClrCommon._DataWrapperIntPtrToSharp<Bitmap>((IntPtr)aDest);
@@ -62,8 +64,9 @@ namespace RemoteOperation.Clr
                 IntPtr _ptr = new _DataWrapperIntPtr<Bitmap>(source);
                 var result = RemoteOperation.Client.__LightImageConverterClr.
                     ConvertBitmapToMonochromeLight(m_NativePtr, _ptr.ToPointer(), out var aDest);
-                // As with the full-color version, the native code is ignored and only exceptions
-                // give NG.
+                // As with the full-color version, any nonzero native code is NG.
+                if (result != 0)
+                    return (CVK_RESULT)_RESULT.RESULT_NG;
                 destination = miClrCommon._DataWrapperIntPtrToSharp<Bitmap>((IntPtr)aDest);
             }
             catch (Exception ex)
