@@ -240,6 +240,20 @@ namespace RemoteOperation.Tests
         }
 
         [Fact]
+        public void EachProgressTypeReadsItsOwnOperation()
+        {
+            Assert.Equal(CVK_RESULT.RESULT_OK, _zStage.Initialize());
+            Assert.Equal(CVK_RESULT.RESULT_OK, _async.StartAutofocus());
+            Assert.Equal(Progress._Progress_NotRunning, _async.GetAsyncResult(PROGRESS_TYPE.PROGRESS_TYPE_AUTOLIGHT, out string data, out _));
+            Assert.Null(data);
+            string focus = Complete(PROGRESS_TYPE.PROGRESS_TYPE_AUTOFOCUS);
+
+            Assert.Equal(CVK_RESULT.RESULT_OK, _async.StartAutoLight());
+            Assert.NotEqual(focus, Complete(PROGRESS_TYPE.PROGRESS_TYPE_AUTOLIGHT));
+            Assert.Equal(focus, Complete(PROGRESS_TYPE.PROGRESS_TYPE_AUTOFOCUS));
+        }
+
+        [Fact]
         public void EveryCallOnAClosedDeviceIsNg()
         {
             SimulatedDevice.Close(_device);

@@ -152,7 +152,7 @@ namespace RemoteOperation.Clr
             try
             {
                 var ret = RemoteOperation.Client.__AsyncOperationServiceClr.GetAsyncResult(
-                    m_NativePtr, out int p, out IntPtr interop, out IntPtr error);
+                    m_NativePtr, (int)type, out int p, out IntPtr interop, out IntPtr error);
                 result = (Progress)p;
                 // A negative code is turned into an exception, so unlike the other members this
                 // method throws instead of returning NG.
@@ -160,8 +160,6 @@ namespace RemoteOperation.Clr
                     throw new Exception();
                 // Both strings are read from native pointers; a zero pointer gives a null string.
                 data = System.Runtime.InteropServices.Marshal.PtrToStringAuto(interop);
-                // The type argument is not passed to the native call, so every progress type reads
-                // the same result.
                 errorString = System.Runtime.InteropServices.Marshal.PtrToStringAuto(error);
             }
             catch (Exception ex)

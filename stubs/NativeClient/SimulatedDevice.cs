@@ -47,7 +47,6 @@ namespace RemoteOperation.Client
         internal SimulatedMeasurement Measurement;
         internal GCHandle Capture;
         internal readonly Dictionary<int, SimulatedOperation> Operations = new Dictionary<int, SimulatedOperation>();
-        internal int LastStarted = -1;
 
         /// <summary>
         /// Opens a new simulated device.

@@ -57,10 +57,10 @@ namespace RemoteOperation.Client
         });
 
         /// <summary>
-        /// Reads the progress of the last started operation. Its strings stay valid until the
+        /// Reads the progress of the last operation of a type. Its strings stay valid until the
         /// next call that hands out strings.
         /// </summary>
-        public static int GetAsyncResult(IntPtr native, out int progress, out IntPtr data, out IntPtr error)
+        public static int GetAsyncResult(IntPtr native, int type, out int progress, out IntPtr data, out IntPtr error)
         {
             progress = SimulatedOperation.NotRunning;
             data = IntPtr.Zero;
@@ -68,8 +68,10 @@ namespace RemoteOperation.Client
             SimulatedDevice device = SimulatedDevice.Find(native);
             if (device == null)
                 return SimulatedDevice.NoDevice;
+            if (type < 0 || type > 4)
+                return SimulatedDevice.InvalidParameter;
             device.ReleaseHandedOut();
-            if (!device.Operations.TryGetValue(device.LastStarted, out var operation))
+            if (!device.Operations.TryGetValue(type, out var operation))
                 return SimulatedDevice.Ok;
             operation.Step(device);
             progress = operation.Progress;
@@ -99,7 +101,6 @@ namespace RemoteOperation.Client
             if (device.Operations.Values.Any(o => o.Progress == SimulatedOperation.Running))
                 return SimulatedDevice.Unavailable;
             device.Operations[type] = new SimulatedOperation(work);
-            device.LastStarted = type;
             return SimulatedDevice.Ok;
         }
 
