@@ -3,6 +3,7 @@ using System.Drawing;
 using System.Drawing.Imaging;
 using System.IO;
 using System.Linq;
+using Keyence.VkViewer.RemoteOperation.Communication.Interface;
 using RemoteOperation.Client;
 using RemoteOperation.Clr;
 using Xunit;
@@ -210,6 +211,16 @@ namespace RemoteOperation.Tests
             int[] heights = ReadHeights((int)_measuredData.bmpWidth, (int)_measuredData.bmpHeight);
             Assert.Equal(_measuredData.scanRangeZ, heights.Max() - heights.Min());
             Assert.Equal(CVK_RESULT.RESULT_NG, _async.StartMeasureAndCompare(true, program));
+        }
+
+        [Fact]
+        public void AFailedReadIsNg()
+        {
+            Assert.Equal(CVK_RESULT.RESULT_NG, _measuredData.ReadPosition(new byte[16]));
+            Assert.Equal(CVK_RESULT.RESULT_NG, _measuredData.ReadLayerShortArrayInternal(
+                0, new ushort[1], (int layer, ref ushort[] data) => VK_Result.MeasurementResultNotExists));
+            Assert.Equal(CVK_RESULT.RESULT_NG, _measuredData.ReadLayerIntArrayInternal(
+                0, new int[1], (int layer, ref int[] data) => VK_Result.Fail));
         }
 
         [Fact]

@@ -30,8 +30,8 @@ namespace RemoteOperation.Clr
             // null.
             VK_Result ret = func.Invoke(ref bmp);
             miClrCommon.ReadArrayFromBitmap(bmp, data);
-            // The native result is cast directly, so its codes must line up with CVK_RESULT.
-            return (CVK_RESULT)ret;
+            // Success is OK; any failure code of the native result is NG.
+            return ret == VK_Result.Success ? (CVK_RESULT)_RESULT.RESULT_OK : (CVK_RESULT)_RESULT.RESULT_NG;
         }
 
         [System.Diagnostics.CodeAnalysis.SuppressMessage("Security", "CA5122:PInvokeDeclarationsShouldNotBeSafeCriticalFxCopRule", Justification = "Required by RemoteOperation")]
@@ -44,7 +44,7 @@ namespace RemoteOperation.Clr
             // The read values are copied into the caller's buffer, which must be sized by the
             // caller.
             CopyArrayFromReadValue(rtData, data);
-            return (CVK_RESULT)ret;
+            return ret == VK_Result.Success ? (CVK_RESULT)_RESULT.RESULT_OK : (CVK_RESULT)_RESULT.RESULT_NG;
         }
 
         [System.Diagnostics.CodeAnalysis.SuppressMessage("Security", "CA5122:PInvokeDeclarationsShouldNotBeSafeCriticalFxCopRule", Justification = "Required by RemoteOperation")]
@@ -53,7 +53,7 @@ namespace RemoteOperation.Clr
             int[] rtData = new int[0];
             VK_Result ret = func.Invoke(layer, ref rtData);
             CopyArrayFromReadValue(rtData, data);
-            return (CVK_RESULT)ret;
+            return ret == VK_Result.Success ? (CVK_RESULT)_RESULT.RESULT_OK : (CVK_RESULT)_RESULT.RESULT_NG;
         }
 
         #endregion
