@@ -22,11 +22,10 @@ namespace Keyence.VkViewer.RemoteOperation.Client
             try
             {
                 LightParameterProxy proxy;
-                // The proxy is converted whatever result the service reports. If the service
-                // returns an error together with a null proxy, the conversion throws and the call
-                // ends as Fail.
+                // The proxy is converted only on Success. Any other result from the service comes
+                // with a null proxy and gives a null value, and the service's code is kept.
                 var result = _service.GetLightParameter(out proxy);
-                value = proxy.ToClient();
+                value = result == VK_Result.Success ? proxy.ToClient() : null;
                 return result;
             }
             catch(System.ServiceModel.CommunicationException)

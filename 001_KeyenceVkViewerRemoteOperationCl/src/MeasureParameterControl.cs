@@ -1224,10 +1224,9 @@ namespace Keyence.VkViewer.RemoteOperation.Client
                 // The service sends a proxy type, which must be converted to the client type.
                 LaserEdgeEnhancementProxy proxy;
                 var result = this._service.GetLaserEdgeEnhancement(out proxy);
-                // The conversion runs even when the result is non-zero. If the converter throws,
-                // for example on a null proxy, the service's code is lost and the bare catch
-                // returns Fail.
-                value = LaserEdgeEnhancementConverter.ToClient(proxy);
+                // The conversion runs only when the result is Success. Any other result comes
+                // with a null proxy, gives a null value and keeps the service's code.
+                value = result == VK_Result.Success ? LaserEdgeEnhancementConverter.ToClient(proxy) : null;
                 return result;
             }
             catch (CommunicationException)
@@ -1441,9 +1440,9 @@ namespace Keyence.VkViewer.RemoteOperation.Client
                 // then converted after the call.
                 LaserImageFilterParameterProxy proxy;
                 var result = this._service.GetLaserImageFilterParameter(out proxy);
-                // The proxy is not checked for null before conversion. Any exception from the
-                // converter maps to Fail, and the service's result code is discarded.
-                value = LaserImageFilterParameterConverter.ToClient(proxy);
+                // The proxy is converted only on Success, so a failure keeps the service's result
+                // code and gives a null value.
+                value = result == VK_Result.Success ? LaserImageFilterParameterConverter.ToClient(proxy) : null;
                 return result;
             }
             catch (CommunicationException)
@@ -3176,10 +3175,9 @@ namespace Keyence.VkViewer.RemoteOperation.Client
                 // call.
                 string[] layers;
                 var value = this._service.GetSpectralLayerList(out layers);
-                // If the service leaves layers null, this line throws. The bare catch then reports
-                // Fail with a count of 0, even though the service itself answered.
-                layersCount = layers.Length;
-                // Returns the service's code even if it is non-zero, as long as the array was set.
+                // The service leaves layers null when it fails; that counts as 0.
+                layersCount = layers != null ? layers.Length : 0;
+                // Returns the service's code even if it is non-zero.
                 return value;
             }
             catch (CommunicationException)

@@ -508,10 +508,10 @@ namespace Keyence.VkViewer.RemoteOperation.Client
         {
             try
             {
-                // As with the light parameters, the proxy is converted even when the result
-                // reports an error.
+                // As with the light parameters, the proxy is converted only on Success; any other
+                // result gives the zero-degree result that the failure paths below give.
                 var result = _service.GetPlaneAngle(out var proxy);
-                angle = proxy.ToClient();
+                angle = result == VK_Result.Success ? proxy.ToClient() : new PlaneAngleResult();
                 return result;
             }
             catch(System.ServiceModel.CommunicationException)
