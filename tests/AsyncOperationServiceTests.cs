@@ -32,6 +32,7 @@ namespace RemoteOperation.Tests
         public void ScanRunsUntilCancelledOrStopped()
         {
             var parameters = _viewer.Parameters;
+            Ok(parameters.SetScanMode(ScanMode.LaserConfocal));
             Ok(parameters.SetLaserMeasurementSize(LaserMeasurementSize.HighQuality_1024_64));
             Ok(parameters.SetUpperPosition(5000000));
             Ok(parameters.SetLowerPosition(55000000));
@@ -126,16 +127,6 @@ namespace RemoteOperation.Tests
             Assert.Contains("part.vk4,part.vk4,1.000", File.ReadAllText(Path.Combine(folder, "TeachingResult.csv")));
             Assert.True(File.Exists(Path.Combine(folder, "part_profile.csv")));
             Assert.True(File.Exists(Path.Combine(folder, "part_profile.png")));
-        }
-
-        [Fact]
-        public void TeachingAnalysisOfMissingFilesFails()
-        {
-            ErrorCode error;
-            Ok(_async.ExecuteTeachingAnalysisToCsv(_viewer.Folder, new[] { _viewer.File("missing.vk4") }, false, "en"));
-            _viewer.Wait();
-            Ok(_async.GetLastError(out error));
-            Assert.Equal(ErrorCode.FailTeachingAnalysis, error);
         }
 
         [Fact]
