@@ -14,8 +14,9 @@ namespace RemoteOperation.Tests
     /// <summary>
     /// The client library's classes joined in-process to the server model over the stand-in
     /// microscope, as the host viewer program serves it, with a folder for the files a test writes.
+    /// As IVkObject it stands for a connected VkObject, which Mono's WCF cannot open.
     /// </summary>
-    internal sealed class Viewer : IDisposable
+    internal sealed class Viewer : IVkObject
     {
         public readonly RemoteOperationControlService Device;
         public readonly IRemoteOperationControlModel Model;
@@ -37,6 +38,30 @@ namespace RemoteOperation.Tests
         public MeasureParameterControl Parameters { get { return new MeasureParameterControl(Model); } }
         public MeasuredDataControl Data { get { return new MeasuredDataControl(Model); } }
         public AsyncOperationService Async { get { return new AsyncOperationService(Model); } }
+
+        IImageViewControl IVkObject.ImageViewControl { get { return ImageView; } }
+        IZStage IVkObject.ZStage { get { return ZStage; } }
+        ILens IVkObject.Lens { get { return Lens; } }
+        IXyStage IVkObject.XyStage { get { return XyStage; } }
+        IMeasureParameterControl IVkObject.MeasureParameterControl { get { return Parameters; } }
+        IMeasuredDataControl IVkObject.MeasureDataControl { get { return Data; } }
+        ILightControl IVkObject.LightControl { get { return Light; } }
+        ILightImageConverter IVkObject.LightImageConverter { get { return LightImageConverter; } }
+
+        IAsyncOperationService IVkObject.AsyncOperationService()
+        {
+            return Async;
+        }
+
+        VK_Result IVkObject.Connect()
+        {
+            return VK_Result.Success;
+        }
+
+        VK_Result IVkObject.Disconnect()
+        {
+            return VK_Result.Success;
+        }
 
         public string File(string name)
         {
