@@ -172,6 +172,12 @@ namespace RemoteOperation.Tests
                 Assert.InRange(result.GetThickness(), 845.0, 855.0);
                 Assert.True(result.GetFitRate() > 0.99);
                 Assert.True(other.GetFitRate() < result.GetFitRate());
+
+                // Equal results hash alike, whatever bitmap they hold, none included.
+                var copy = new SpectrumFilmThicknessResult(null, result.GetMeasureGraphWaveLength(), result.GetMeasureGraphReflectance(),
+                    result.GetTheoreticalGraphWaveLength(), result.GetTheoreticalGraphReflectance(), result.GetThickness(), result.GetFitRate());
+                Assert.Equal(result, copy);
+                Assert.Equal(result.GetHashCode(), copy.GetHashCode());
             }
         }
 

@@ -140,10 +140,9 @@ namespace Keyence.VkViewer.RemoteOperation.Client
         {
             unchecked
             {
-                // The bitmap is hashed even though Equals ignores it. Equal results holding
-                // different bitmaps can therefore hash differently, and a null bitmap throws here.
-                int hashCode = _colorBitmap.GetHashCode();
-                hashCode = (hashCode * 397) ^ (_measureGraphWaveLength != null ? _measureGraphWaveLength.GetHashCode() : 0);
+                // The bitmap is not hashed, as Equals does not compare it, so equal results holding
+                // different bitmaps, or none, hash alike.
+                int hashCode = _measureGraphWaveLength != null ? _measureGraphWaveLength.GetHashCode() : 0;
                 hashCode = (hashCode * 397) ^ (_measureGraphReflectance != null ? _measureGraphReflectance.GetHashCode() : 0);
                 hashCode = (hashCode * 397) ^ (_theoreticalGraphWaveLength != null ? _theoreticalGraphWaveLength.GetHashCode() : 0);
                 hashCode = (hashCode * 397) ^ (_theoreticalGraphReflectance != null ? _theoreticalGraphReflectance.GetHashCode() : 0);
