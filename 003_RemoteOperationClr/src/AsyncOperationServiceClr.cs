@@ -20,15 +20,13 @@ namespace RemoteOperation.Clr
         [System.Diagnostics.CodeAnalysis.SuppressMessage("Design", "CA1031:Do not catch general exception types", Justification = "Required by RemoteOperation.")]
         public unsafe CVK_RESULT StartMeasureAndCompare(bool useProgram, string compareProgramPath)
         {
+            IntPtr interop = IntPtr.Zero;
             try
             {
                 // The path is copied to unmanaged memory as UTF-16 because the native side takes a
                 // raw wide-character pointer.
-                IntPtr interop = Marshal.StringToHGlobalUni(compareProgramPath);
+                interop = Marshal.StringToHGlobalUni(compareProgramPath);
                 var result = RemoteOperation.Client.__AsyncOperationServiceClr.StartMeasureAndCompare(m_NativePtr, useProgram, interop.ToPointer());
-                // The buffer is freed right after the call, so the native side must not keep the
-                // pointer past it.
-                Marshal.FreeHGlobal((IntPtr)interop);
                 // Any nonzero native code is NG; only zero means the job was started.
                 if (result != 0)
                     return (CVK_RESULT)_RESULT.RESULT_NG;
@@ -36,9 +34,13 @@ namespace RemoteOperation.Clr
             catch (Exception ex)
             {
 
-                // If the native call throws, the freeing step above is skipped and the unmanaged
-                // copy of the path is not released.
                 return (CVK_RESULT)_RESULT.RESULT_NG;
+            }
+            finally
+            {
+                // The buffer is freed right after the call, also when it throws, so the native side
+                // must not keep the pointer past it.
+                Marshal.FreeHGlobal((IntPtr)interop);
             }
             return (CVK_RESULT)_RESULT.RESULT_OK;
         }

@@ -27,9 +27,12 @@ namespace RemoteOperation.Clr
         {
             Bitmap bmp = null;
             // The bitmap is passed to the copy step even when the read failed and it may still be
-            // null.
+            // null. It is disposed once its pixels are copied.
             VK_Result ret = func.Invoke(ref bmp);
-            miClrCommon.ReadArrayFromBitmap(bmp, data);
+            using (bmp)
+            {
+                miClrCommon.ReadArrayFromBitmap(bmp, data);
+            }
             // Success is OK; any failure code of the native result is NG.
             return ret == VK_Result.Success ? (CVK_RESULT)_RESULT.RESULT_OK : (CVK_RESULT)_RESULT.RESULT_NG;
         }
