@@ -2,6 +2,7 @@ using System;
 using System.Drawing;
 using System.Globalization;
 using System.IO;
+using System.Reflection;
 using System.Resources;
 using System.Windows.Forms;
 using Keyence.VkViewer.RemoteOperation.Client;
@@ -85,6 +86,19 @@ namespace RemoteOperation.Tests
                 Assert.Equal(1.25m, Field<NumericUpDown>(form, "_numericUpDownGamma").Value);
                 Assert.Equal(ColorOrder.WhiteToBlack, Field<ComboBox>(form, "_comboBoxColorOrder").SelectedItem);
             }
+
+            // The filter cannot be read when the window opens; a later edit of the gamma is still sent.
+            using (var failing = new Viewer())
+            {
+                failing.Device.MeasureParameterControlService.Dispose();
+                using (var form = new LaserDisplaySettingForm(failing))
+                {
+                    form.GetType().GetField("_vkObject", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(form, _viewer);
+                    Field<NumericUpDown>(form, "_numericUpDownGamma").Value = 1.5m;
+                }
+            }
+            Ok(_viewer.Parameters.GetLaserImageFilterParameter(out filter));
+            Assert.Equal(1.5, filter.Gamma);
         }
 
         [Fact]

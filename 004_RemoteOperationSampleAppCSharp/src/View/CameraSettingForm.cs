@@ -265,9 +265,11 @@ namespace RemoteOperation.SampleApp.CSharp.View
             // returned result checked by the runner.
             ErrorMessageUtility.ShowErrorResultAndErrorCodeIfHasError(this, _vkObject);
 
-            // Auto gain can change the exposure, so it is read back. This runs without the
-            // updating flag, so the changed value is sent back to the device through ValueChanged.
+            // Auto gain can change the exposure, so it is read back, under the updating flag, so
+            // the value shown is not sent back to the device through ValueChanged.
+            _isUiUpdating = true;
             InitializeCameraManualExposure();
+            _isUiUpdating = false;
         }
 
         private void _timer_Tick(object sender, EventArgs e)

@@ -40,12 +40,12 @@ namespace RemoteOperation.SampleApp.CSharp.View
             LaserImageFilterParameter laserImageFilterParameter;
             // レーザ画像フィルタ取得
             var result = _vkObject.MeasureParameterControl.GetLaserImageFilterParameter(out laserImageFilterParameter);
-            // If this read fails, the colour order list gets no items, and a later edit to gamma,
-            // offset or the check box will cast a null SelectedItem.
+            // 表示レイアウト
+            // The colour order list gets its items even if this read fails, so a later edit to
+            // gamma, offset or the check box sends its first item.
+            _comboBoxColorOrder.DataSource = Enum.GetValues(typeof(ColorOrder));
             if (result == VK_Result.Success)
             {
-                // 表示レイアウト
-                _comboBoxColorOrder.DataSource = Enum.GetValues(typeof(ColorOrder));
                 _comboBoxColorOrder.SelectedItem = laserImageFilterParameter.ColorOrder;
                 // Gamma is limited to 0.30 through 1.75 in steps of 0.01. An out-of-range value
                 // from the instrument throws here and leaves the flag set.

@@ -132,12 +132,13 @@ namespace RemoteOperation.SampleApp.CSharp.View
             // レーザ明るさ 1 取得
             int laserGain;
             // The value is read back after the set, even if the set failed, so the box shows what
-            // the instrument actually holds. Setting it raises ValueChanged again, but the same
-            // value gets sent.
+            // the instrument actually holds. It is shown under the flag, so nothing is sent again.
             var getResult = _vkObject.MeasureParameterControl.GetLaserGain1(out laserGain);
             if (getResult == VK_Result.Success)
             {
+                _isUiUpdating = true;
                 _numericUpDownLaserGain.Value = laserGain;
+                _isUiUpdating = false;
             }
         }
 

@@ -639,7 +639,10 @@ namespace RemoteOperation.SampleApp.CSharp.View
                 }
 
                 // 保存
-                image.Save(dialog.FileName);
+                using (image)
+                {
+                    image.Save(dialog.FileName);
+                }
             }
         }
 

@@ -104,9 +104,9 @@ namespace RemoteOperation.SampleApp.CSharp.View
             var excelSelected = !_csvRadioButton.Checked;
             _outputImageCheckBox.Enabled = excelSelected;
             _excelFileFormatEnabledCheckBox.Enabled = excelSelected;
-            _excelFilePathTextBox.Enabled = excelSelected;
-            _specifiedExcelFilePathButton.Enabled = excelSelected;
-            _dataOutgoingDirectionGroupBox.Enabled = excelSelected;
+            _excelFilePathTextBox.Enabled = excelSelected && _excelFileFormatEnabledCheckBox.Checked;
+            _specifiedExcelFilePathButton.Enabled = excelSelected && _excelFileFormatEnabledCheckBox.Checked;
+            _dataOutgoingDirectionGroupBox.Enabled = excelSelected && _excelFileFormatEnabledCheckBox.Checked;
         }
 
         private void _executeTeachingAnalysisButton_Click(object sender, EventArgs e)
