@@ -1,9 +1,11 @@
 using System;
 using System.Collections.Generic;
 using System.Drawing;
+using System.IO;
 using System.Linq;
 using System.Runtime.Serialization;
 using Keyence.VkViewer.RemoteOperation.Client;
+using Keyence.VkViewer.RemoteOperation.Communication.Parameters;
 using Xunit;
 
 namespace RemoteOperation.Tests
@@ -53,6 +55,19 @@ namespace RemoteOperation.Tests
                         AssertCarried(property.GetValue(proxy), property.GetValue(back));
                     }
                 }
+            }
+        }
+
+        [Fact]
+        public void TheMeasurementParameterCrossesTheServiceWithItsSettings()
+        {
+            var serializer = new DataContractSerializer(typeof(RemoteOperationMeasurementParameter));
+            using (var stream = new MemoryStream())
+            {
+                serializer.WriteObject(stream, new RemoteOperationMeasurementParameter(1.0) { InterferometryMeasurementSize = MeasurementSize.Size_2048_1536 });
+                stream.Position = 0;
+
+                Assert.Equal(MeasurementSize.Size_2048_1536, ((RemoteOperationMeasurementParameter)serializer.ReadObject(stream)).InterferometryMeasurementSize);
             }
         }
 

@@ -939,8 +939,8 @@ namespace Keyence.VkViewer.RemoteOperation.Communication.Parameters
 		/// </summary>
 		private void SetInterferometoryDefault()
 		{
-			// InterferometryMeasurementSize has no DataMember attribute, so it is not serialized.
-			// After deserialization it keeps the default written by OnDeserializing.
+			// Like the other members, InterferometryMeasurementSize is serialized, and a value
+			// that arrives replaces the default written by OnDeserializing.
 			this.InterferometryMeasurementSize = MeasurementSize.Size_1024_768;
 			this.InterferometryScanQuality = ScanQuality.HighQuality;
 			this.SmartHdrMode = SmartHdrMode.Auto;
@@ -1222,11 +1222,15 @@ namespace Keyence.VkViewer.RemoteOperation.Communication.Parameters
 			// either position shows up here at once, with no separate update step.
 			get
 			{
-				// Computed from the current Lower and Upper positions; there is no setter, so a
-				// value that arrives for this member on deserialization cannot be stored. The
+				// Computed from the current Lower and Upper positions; the setter stores nothing, so
+				// a value that arrives for this member on deserialization is dropped. The
 				// result is Lower minus Upper, so it is positive only when LowerPosition holds the
 				// larger number. With the defaults both are 10000000, so the distance is 0.
 				return this.LowerPosition - this.UpperPosition;
+			}
+			// The serializer refuses a data member without a setter.
+			private set
+			{
 			}
 		}
 
@@ -1433,6 +1437,7 @@ namespace Keyence.VkViewer.RemoteOperation.Communication.Parameters
 		/// Interference measurement: Size setting
 		/// </summary>
 		[Category(_Interferometory)]
+		[DataMember]
         public MeasurementSize InterferometryMeasurementSize { get; set; }
 
 		/// <summary>
