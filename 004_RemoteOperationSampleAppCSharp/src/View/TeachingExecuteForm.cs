@@ -104,9 +104,10 @@ namespace RemoteOperation.SampleApp.CSharp.View
             var excelSelected = !_csvRadioButton.Checked;
             _outputImageCheckBox.Enabled = excelSelected;
             _excelFileFormatEnabledCheckBox.Enabled = excelSelected;
-            _excelFilePathTextBox.Enabled = excelSelected && _excelFileFormatEnabledCheckBox.Checked;
-            _specifiedExcelFilePathButton.Enabled = excelSelected && _excelFileFormatEnabledCheckBox.Checked;
-            _dataOutgoingDirectionGroupBox.Enabled = excelSelected && _excelFileFormatEnabledCheckBox.Checked;
+            var templateUsed = excelSelected && _excelFileFormatEnabledCheckBox.Checked;
+            _excelFilePathTextBox.Enabled = templateUsed;
+            _specifiedExcelFilePathButton.Enabled = templateUsed;
+            _dataOutgoingDirectionGroupBox.Enabled = templateUsed;
         }
 
         private void _executeTeachingAnalysisButton_Click(object sender, EventArgs e)
