@@ -1,5 +1,5 @@
 using Keyence.VkViewer.RemoteOperation.Communication.ServiceInterface;
-using UseCase = Keyence.VkViewer.RemoteOperation.Communication.Parameters;
+using Keyence.VkViewer.RemoteOperation.Communication.Parameters;
 namespace Keyence.VkViewer.RemoteOperation.Communication.Model {
     using Interface;
 
@@ -38,7 +38,7 @@ namespace Keyence.VkViewer.RemoteOperation.Communication.Model {
         /// XYステージ位置を取得します。
         /// </summary>
         /// <param name="positionProxy">XYステージ位置。</param>
-        public VK_Result GetXyStagePosition(out UseCase.XyStagePositionProxy positionProxy) {
+        public VK_Result GetXyStagePosition(out XyStagePositionProxy positionProxy) {
             // As with the other getters, positionProxy is assigned even when the code reports
             // failure.
             var result = ExceptionToVkResultWrapper.Execute(() => _xyStageControlService.GetXyStagePosition());
@@ -62,7 +62,7 @@ namespace Keyence.VkViewer.RemoteOperation.Communication.Model {
         /// XYステージのストロークを取得します。
         /// </summary>
         /// <param name="strokeProxy">XYステージストローク。</param>
-        public VK_Result GetXyStageStroke(out UseCase.XyStageStrokeProxy strokeProxy) {
+        public VK_Result GetXyStageStroke(out XyStageStrokeProxy strokeProxy) {
             // The stroke proxy is passed through unchanged; no range is checked here.
             var result = ExceptionToVkResultWrapper.Execute(() => _xyStageControlService.GetXyStageStroke());
             strokeProxy = result.Value;
@@ -73,7 +73,7 @@ namespace Keyence.VkViewer.RemoteOperation.Communication.Model {
         /// XYステージのスピードを取得します。
         /// </summary>
         /// <param name="value">XYステージのスピード。</param>
-        public VK_Result GetXyStageSpeed(out UseCase.XyStageSpeedProxy value) {
+        public VK_Result GetXyStageSpeed(out XyStageSpeedProxy value) {
             // Setting and reading speed use the same proxy type, so a value read here can be
             // passed back to SetXyStageSpeed.
             var result = ExceptionToVkResultWrapper.Execute(() => _xyStageControlService.GetXyStageSpeed());
@@ -85,7 +85,7 @@ namespace Keyence.VkViewer.RemoteOperation.Communication.Model {
         /// XYステージのスピードを設定します。
         /// </summary>
         /// <param name="xyStageSpeedProxy">XYステージスピード。</param>
-        public VK_Result SetXyStageSpeed(UseCase.XyStageSpeedProxy xyStageSpeedProxy) {
+        public VK_Result SetXyStageSpeed(XyStageSpeedProxy xyStageSpeedProxy) {
             // The proxy goes to the service as given; no null or range check is made on this side.
             return ExceptionToVkResultWrapper.Execute(() => _xyStageControlService.SetXyStageSpeed(xyStageSpeedProxy));
         }
@@ -126,7 +126,7 @@ namespace Keyence.VkViewer.RemoteOperation.Communication.Model {
         /// XYステージを指定した位置に移動します。
         /// </summary>
         /// <param name="xyStagePositionProxy">XYステージ位置。</param>
-        public VK_Result MoveXyStagePosition(UseCase.XyStagePositionProxy xyStagePositionProxy) {
+        public VK_Result MoveXyStagePosition(XyStagePositionProxy xyStagePositionProxy) {
             // The target is sent as given; whether it lies within the stroke is not checked here.
             return ExceptionToVkResultWrapper.Execute(() => _xyStageControlService.MoveXyStagePosition(xyStagePositionProxy));
         }
