@@ -783,7 +783,7 @@ namespace Keyence.VkViewer.RemoteOperation.Communication.Parameters
 			// Spectral film thickness measurement
 			this.SetSpectrumDefault();
 			// Interferometry measurement
-			this.SetInterferometoryDefault();
+			this.SetInterferometryDefault();
 		}
 
 		/// <summary>
@@ -937,7 +937,7 @@ namespace Keyence.VkViewer.RemoteOperation.Communication.Parameters
 		/// <summary>
 		/// Interference measurement Set the initial of
 		/// </summary>
-		private void SetInterferometoryDefault()
+		private void SetInterferometryDefault()
 		{
 			// Like the other members, InterferometryMeasurementSize is serialized, and a value
 			// that arrives replaces the default written by OnDeserializing.
