@@ -36,8 +36,8 @@ namespace Keyence.VkViewer.RemoteOperation.Communication.ServiceInterface
         void SetZStagePosition(int currentPosition);
         int GetUpperPosition();
         /// <summary>
-        /// Upper and lower limits are in nanometres as int, so the range is about ±2.1 seconds of
-        /// int, roughly ±2.1 mm.
+        /// Upper and lower limits are in nanometres as int, so the range is about ±2.1 × 10^9 nm,
+        /// roughly ±2.1 m.
         /// </summary>
         void SetUpperPosition(int upperPositionInNanometer);
         int GetLowerPosition();
