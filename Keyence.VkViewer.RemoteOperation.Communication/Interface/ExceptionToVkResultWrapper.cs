@@ -28,8 +28,7 @@ namespace Keyence.VkViewer.RemoteOperation.Communication.Interface
         {
             try
             {
-                var actionResult = action();
-                return new VkResultWith<T>(VK_Result.Success,actionResult);
+                return new VkResultWith<T>(VK_Result.Success,action());
             }
             catch (Exception ex)
             {
