@@ -3174,11 +3174,11 @@ namespace Keyence.VkViewer.RemoteOperation.Client
                 // The count is taken from the full list call; the service has no separate count
                 // call.
                 string[] layers;
-                var value = this._service.GetSpectralLayerList(out layers);
+                var result = this._service.GetSpectralLayerList(out layers);
                 // The service leaves layers null when it fails; that counts as 0.
                 layersCount = layers != null ? layers.Length : 0;
                 // Returns the service's code even if it is non-zero.
-                return value;
+                return result;
             }
             catch (CommunicationException)
             {
