@@ -53,18 +53,18 @@ namespace Keyence.VkViewer.RemoteOperation.Client
             // Type, Direction and Intensity together define equality. A property added later must
             // also be compared here, or instances that differ only in that property will compare
             // equal.
-            var x = (LaserEdgeEnhancement)other;
-            if (!this.Type.Equals(x.Type))
+            var that = (LaserEdgeEnhancement)other;
+            if (!this.Type.Equals(that.Type))
             {
                 return false;
             }
 
-            if (!this.Direction.Equals(x.Direction))
+            if (!this.Direction.Equals(that.Direction))
             {
                 return false;
             }
 
-            if (!this.Intensity.Equals(x.Intensity))
+            if (!this.Intensity.Equals(that.Intensity))
             {
                 return false;
             }

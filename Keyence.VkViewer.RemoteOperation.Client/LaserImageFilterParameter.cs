@@ -46,25 +46,25 @@ namespace Keyence.VkViewer.RemoteOperation.Client
                 return false;
             }
 
-            var x = (LaserImageFilterParameter)other;
-            if (!this.ColorOrder.Equals(x.ColorOrder))
+            var that = (LaserImageFilterParameter)other;
+            if (!this.ColorOrder.Equals(that.ColorOrder))
             {
                 return false;
             }
 
             // Gamma is a double compared with Equals, which means exact equality: two gammas that
             // differ only by rounding are unequal, and NaN equals NaN.
-            if (!this.Gamma.Equals(x.Gamma))
+            if (!this.Gamma.Equals(that.Gamma))
             {
                 return false;
             }
 
-            if (!this.Offset.Equals(x.Offset))
+            if (!this.Offset.Equals(that.Offset))
             {
                 return false;
             }
 
-            if (!this.SaturationDisplay.Equals(x.SaturationDisplay))
+            if (!this.SaturationDisplay.Equals(that.SaturationDisplay))
             {
                 return false;
             }

@@ -44,64 +44,64 @@ namespace Keyence.VkViewer.RemoteOperation.Client
                 return false;
             }
 
-            var x = (LensInformation)other;
+            var that = (LensInformation)other;
             // string.Equals with two arguments is ordinal and case-sensitive, and it treats two
             // null names as equal.
-            if (!string.Equals(this.Name, x.Name))
+            if (!string.Equals(this.Name, that.Name))
             {
                 return false;
             }
 
             // The double properties use Equals, which is exact comparison: values that differ only
             // in the last bit are unequal, and NaN equals NaN.
-            if (!this.Magnitude.Equals(x.Magnitude))
+            if (!this.Magnitude.Equals(that.Magnitude))
             {
                 return false;
             }
 
-            if (!this.NumericalAperture.Equals(x.NumericalAperture))
+            if (!this.NumericalAperture.Equals(that.NumericalAperture))
             {
                 return false;
             }
 
-            if (!this.WorkingDistance.Equals(x.WorkingDistance))
+            if (!this.WorkingDistance.Equals(that.WorkingDistance))
             {
                 return false;
             }
 
-            if (!this.OpticalAxisGapXInMicroMeter.Equals(x.OpticalAxisGapXInMicroMeter))
+            if (!this.OpticalAxisGapXInMicroMeter.Equals(that.OpticalAxisGapXInMicroMeter))
             {
                 return false;
             }
 
-            if (!this.OpticalAxisGapYInMicroMeter.Equals(x.OpticalAxisGapYInMicroMeter))
+            if (!this.OpticalAxisGapYInMicroMeter.Equals(that.OpticalAxisGapYInMicroMeter))
             {
                 return false;
             }
 
-            if (!this.OpticalAxisGapZInMicroMeter.Equals(x.OpticalAxisGapZInMicroMeter))
+            if (!this.OpticalAxisGapZInMicroMeter.Equals(that.OpticalAxisGapZInMicroMeter))
             {
                 return false;
             }
 
-            if (!this.XyLengthPerPixelInMicroMeter.Equals(x.XyLengthPerPixelInMicroMeter))
+            if (!this.XyLengthPerPixelInMicroMeter.Equals(that.XyLengthPerPixelInMicroMeter))
             {
                 return false;
             }
 
-            if (!this.CameraAndLaserGapInMicroMeter.Equals(x.CameraAndLaserGapInMicroMeter))
+            if (!this.CameraAndLaserGapInMicroMeter.Equals(that.CameraAndLaserGapInMicroMeter))
             {
                 return false;
             }
 
             // Every property takes part in equality. A property added later must also be compared
             // here, or instances that differ only in it will compare equal.
-            if (this.IsInterferometryLens != x.IsInterferometryLens)
+            if (this.IsInterferometryLens != that.IsInterferometryLens)
             {
                 return false;
             }
 
-            if (this.HasSpectrometryCorrectionData != x.HasSpectrometryCorrectionData)
+            if (this.HasSpectrometryCorrectionData != that.HasSpectrometryCorrectionData)
             {
                 return false;
             }
