@@ -41,14 +41,7 @@ namespace Keyence.VkViewer.RemoteOperation.Client
             // methods.
             try
             {
-                // A local receives the service result so that the out parameter is assigned
-                // exactly once, after the call has returned.
-                bool val;
-                VK_Result result = _service.GetIsRunning(out val);
-                // The out value is copied only when the call returned normally. Any exception path
-                // below assigns a fallback value instead.
-                value = val;
-                return result;
+                return _service.GetIsRunning(out value);
             }
             catch (CommunicationException)
             {
@@ -428,12 +421,9 @@ namespace Keyence.VkViewer.RemoteOperation.Client
         {
             try
             {
-                // Same single-assignment pattern as GetIsRunning. On failure the value is false,
-                // which reads as "no error available" even though the query itself failed.
-                bool val;
-                VK_Result result = _service.HasLastError(out val);
-                value = val;
-                return result;
+                // On failure the value is false, which reads as "no error available" even though
+                // the query itself failed.
+                return _service.HasLastError(out value);
             }
             catch (CommunicationException)
             {
@@ -463,12 +453,7 @@ namespace Keyence.VkViewer.RemoteOperation.Client
         {
             try
             {
-                // A local receives the code, and the out parameter is assigned only after a normal
-                // return.
-                Communication.Parameters.ErrorCode val;
-                VK_Result result = _service.GetLastError(out val);
-                value = val;
-                return result;
+                return _service.GetLastError(out value);
             }
             catch (CommunicationException)
             {

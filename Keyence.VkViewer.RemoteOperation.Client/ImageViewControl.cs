@@ -41,12 +41,7 @@ namespace Keyence.VkViewer.RemoteOperation.Client
             // TimeoutException to Timeout, and any other exception to Fail.
             try
             {
-                // A local receives the view type, so the out parameter is assigned only after the
-                // service call returns normally.
-                Communication.Parameters.ViewType val;
-                VK_Result result = _service.GetViewType(out val);
-                value = val;
-                return result;
+                return _service.GetViewType(out value);
             }
             catch (CommunicationException)
             {

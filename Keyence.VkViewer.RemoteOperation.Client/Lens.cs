@@ -37,12 +37,7 @@ namespace Keyence.VkViewer.RemoteOperation.Client
         {
             try
             {
-                // A local receives the position, so the out parameter is assigned only after a
-                // normal return.
-                Communication.Parameters.RevolverLocation val;
-                VK_Result result = _service.GetRevolverPosition(out val);
-                value = val;
-                return result;
+                return _service.GetRevolverPosition(out value);
             }
             catch (CommunicationException)
             {

@@ -21,12 +21,9 @@ namespace Keyence.VkViewer.RemoteOperation.Client
         {
             try
             {
-                Bitmap bitmap;
                 // The bitmap is passed to the service as it is, and the returned bitmap is handed
                 // back to the caller without a copy.
-                var result = _service.ConvertForInterferometry(measuredImage, out bitmap);
-                convertedImage = bitmap;
-                return result;
+                return _service.ConvertForInterferometry(measuredImage, out convertedImage);
             }
             catch(System.ServiceModel.CommunicationException)
             {

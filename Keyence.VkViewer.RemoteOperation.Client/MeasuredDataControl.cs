@@ -48,11 +48,9 @@ namespace Keyence.VkViewer.RemoteOperation.Client
         {
             try
             {
-                var result = _service.GetDataSize(out var proxy);
                 // The Size is returned as received. On failure it is default(Size), which is 0 by
                 // 0 and cannot be told apart from an empty result except by the return code.
-                value = proxy;
-                return result;
+                return _service.GetDataSize(out value);
             }
             catch(System.ServiceModel.CommunicationException)
             {
@@ -75,12 +73,9 @@ namespace Keyence.VkViewer.RemoteOperation.Client
         {
             try
             {
-                Bitmap bitmap;
                 // Bitmaps come back exactly as the service produced them, and the caller owns them
                 // and should dispose them.
-                var result = _service.GetLaserColorBitmap(out bitmap);
-                value = bitmap;
-                return result;
+                return _service.GetLaserColorBitmap(out value);
             }
             catch(System.ServiceModel.CommunicationException)
             {
@@ -103,10 +98,7 @@ namespace Keyence.VkViewer.RemoteOperation.Client
         {
             try
             {
-                Bitmap bitmap;
-                var result = _service.GetLaserBitmap(out bitmap);
-                value = bitmap;
-                return result;
+                return _service.GetLaserBitmap(out value);
             }
             catch(System.ServiceModel.CommunicationException)
             {
@@ -129,10 +121,7 @@ namespace Keyence.VkViewer.RemoteOperation.Client
         {
             try
             {
-                Bitmap bitmap;
-                var result = _service.GetHeightBitmap(out bitmap);
-                value = bitmap;
-                return result;
+                return _service.GetHeightBitmap(out value);
             }
             catch(System.ServiceModel.CommunicationException)
             {
@@ -155,10 +144,7 @@ namespace Keyence.VkViewer.RemoteOperation.Client
         {
             try
             {
-                Bitmap bitmap;
-                var result = _service.GetColorBitmap(out bitmap);
-                value = bitmap;
-                return result;
+                return _service.GetColorBitmap(out value);
             }
             catch(System.ServiceModel.CommunicationException)
             {
@@ -181,10 +167,7 @@ namespace Keyence.VkViewer.RemoteOperation.Client
         {
             try
             {
-                Bitmap bitmap;
-                var result = _service.GetCDicBitmap(out bitmap);
-                value = bitmap;
-                return result;
+                return _service.GetCDicBitmap(out value);
             }
             catch(System.ServiceModel.CommunicationException)
             {
@@ -207,12 +190,9 @@ namespace Keyence.VkViewer.RemoteOperation.Client
         {
             try
             {
-                ushort[] data;
                 // The layer index is passed through without any range check, so the service
                 // decides which values are valid.
-                var result = _service.GetLightData(layer, out data);
-                value = data;
-                return result;
+                return _service.GetLightData(layer, out value);
             }
             catch(System.ServiceModel.CommunicationException)
             {
@@ -235,12 +215,9 @@ namespace Keyence.VkViewer.RemoteOperation.Client
         {
             try
             {
-                int[] data;
                 // The height values are raw integers as the service supplies them. No scaling is
                 // applied on this side.
-                var result = _service.GetHeightData(layer, out data);
-                value = data;
-                return result;
+                return _service.GetHeightData(layer, out value);
             }
             catch(System.ServiceModel.CommunicationException)
             {
@@ -265,9 +242,7 @@ namespace Keyence.VkViewer.RemoteOperation.Client
             {
                 // This size describes the film-thickness light array. The sizes are fetched
                 // separately from the data arrays.
-                var result = _service.GetThicknessLightDataSize(out var proxy);
-                value = proxy;
-                return result;
+                return _service.GetThicknessLightDataSize(out value);
             }
             catch(System.ServiceModel.CommunicationException)
             {
@@ -290,10 +265,7 @@ namespace Keyence.VkViewer.RemoteOperation.Client
         {
             try
             {
-                ushort[] data;
-                var result = _service.GetThicknessLightData(out data);
-                value = data;
-                return result;
+                return _service.GetThicknessLightData(out value);
             }
             catch(System.ServiceModel.CommunicationException)
             {
@@ -316,9 +288,7 @@ namespace Keyence.VkViewer.RemoteOperation.Client
         {
             try
             {
-                var result = _service.GetThicknessHeightDataSize(out var proxy);
-                value = proxy;
-                return result;
+                return _service.GetThicknessHeightDataSize(out value);
             }
             catch(System.ServiceModel.CommunicationException)
             {
@@ -341,10 +311,7 @@ namespace Keyence.VkViewer.RemoteOperation.Client
         {
             try
             {
-                int[] data;
-                var result = _service.GetThicknessHeightData(out data);
-                value = data;
-                return result;
+                return _service.GetThicknessHeightData(out value);
             }
             catch(System.ServiceModel.CommunicationException)
             {
@@ -369,9 +336,7 @@ namespace Keyence.VkViewer.RemoteOperation.Client
             {
                 // Zero height is 0 on failure, which is also a possible real value, so the return
                 // code decides which it is.
-                var result = _service.GetZeroHeight(out var zeroDepth);
-                value = zeroDepth;
-                return result;
+                return _service.GetZeroHeight(out value);
             }
             catch(System.ServiceModel.CommunicationException)
             {
@@ -456,10 +421,7 @@ namespace Keyence.VkViewer.RemoteOperation.Client
         {
             try
             {
-                Bitmap bitmap;
-                var result = _service.Get2DFocusSynthesisImage(out bitmap);
-                value = bitmap;
-                return result;
+                return _service.Get2DFocusSynthesisImage(out value);
             }
             catch(System.ServiceModel.CommunicationException)
             {
@@ -482,10 +444,7 @@ namespace Keyence.VkViewer.RemoteOperation.Client
         {
             try
             {
-                Bitmap bitmap;
-                var result = _service.GetHdrSnapshotImage(out bitmap);
-                value = bitmap;
-                return result;
+                return _service.GetHdrSnapshotImage(out value);
             }
             catch(System.ServiceModel.CommunicationException)
             {
@@ -590,9 +549,7 @@ namespace Keyence.VkViewer.RemoteOperation.Client
         {
             try
             {
-                var result = _service.GetLengthPerPixelInMicroMeter(out var lengthPerPixelInMicroMeter);
-                value = lengthPerPixelInMicroMeter;
-                return result;
+                return _service.GetLengthPerPixelInMicroMeter(out value);
             }
             catch(System.ServiceModel.CommunicationException)
             {
