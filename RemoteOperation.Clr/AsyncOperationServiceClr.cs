@@ -154,8 +154,8 @@ namespace RemoteOperation.Clr
             try
             {
                 var ret = RemoteOperation.Client.__AsyncOperationServiceClr.GetAsyncResult(
-                    m_NativePtr, (int)type, out int p, out IntPtr interop, out IntPtr error);
-                result = (Progress)p;
+                    m_NativePtr, (int)type, out int progress, out IntPtr interop, out IntPtr error);
+                result = (Progress)progress;
                 // A negative code is turned into an exception, so unlike the other members this
                 // method throws instead of returning NG.
                 if (ret < 0)

@@ -25,14 +25,14 @@ namespace RemoteOperation.Clr
             bmp = null;
             try
             {
-                RemoteOperation.Client.__ImageViewControlClr.CaptureScreen(m_NativePtr, out var aBmp);
+                RemoteOperation.Client.__ImageViewControlClr.CaptureScreen(m_NativePtr, out var bitmapHandle);
                 // A zero handle from the native side means no capture was made; it is reported as
                 // NG without touching the wrapper.
-                if (aBmp == IntPtr.Zero)
+                if (bitmapHandle == IntPtr.Zero)
                     return (CVK_RESULT)_RESULT.RESULT_NG;
                 // The handle is cast back to the managed wrapper and its Bitmap is handed out; the
                 // caller then owns that bitmap.
-                bmp = ((_DataWrapperIntPtr<Bitmap>)(IntPtr)aBmp).Data;
+                bmp = ((_DataWrapperIntPtr<Bitmap>)(IntPtr)bitmapHandle).Data;
             }
             catch (Exception ex)
             {

@@ -29,14 +29,14 @@ namespace RemoteOperation.Clr
             {
                 // The source is wrapped so its handle can be passed as a raw pointer to the native
                 // converter.
-                IntPtr _ptr = new _DataWrapperIntPtr<Bitmap>(source);
+                IntPtr sourceHandle = new _DataWrapperIntPtr<Bitmap>(source);
                 var result = RemoteOperation.Client.__LightImageConverterClr.ConvertBitmapToFullColorLight(
-                    m_NativePtr, _ptr.ToPointer(), out var aDest);
+                    m_NativePtr, sourceHandle.ToPointer(), out var destinationHandle);
                 if (result != 0)
                     return (CVK_RESULT)_RESULT.RESULT_NG;
                 // The output handle is turned back into a managed Bitmap, which the caller then
                 // owns.
-                destination = miClrCommon._DataWrapperIntPtrToSharp<Bitmap>((IntPtr)aDest);
+                destination = miClrCommon._DataWrapperIntPtrToSharp<Bitmap>((IntPtr)destinationHandle);
             }
             catch (Exception ex)
             {
@@ -61,13 +61,13 @@ namespace RemoteOperation.Clr
                 return (CVK_RESULT)_RESULT.RESULT_NG;
             try
             {
-                IntPtr _ptr = new _DataWrapperIntPtr<Bitmap>(source);
+                IntPtr sourceHandle = new _DataWrapperIntPtr<Bitmap>(source);
                 var result = RemoteOperation.Client.__LightImageConverterClr.
-                    ConvertBitmapToMonochromeLight(m_NativePtr, _ptr.ToPointer(), out var aDest);
+                    ConvertBitmapToMonochromeLight(m_NativePtr, sourceHandle.ToPointer(), out var destinationHandle);
                 // As with the full-color version, any nonzero native code is NG.
                 if (result != 0)
                     return (CVK_RESULT)_RESULT.RESULT_NG;
-                destination = miClrCommon._DataWrapperIntPtrToSharp<Bitmap>((IntPtr)aDest);
+                destination = miClrCommon._DataWrapperIntPtrToSharp<Bitmap>((IntPtr)destinationHandle);
             }
             catch (Exception ex)
             {

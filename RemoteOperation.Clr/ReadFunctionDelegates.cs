@@ -21,7 +21,7 @@ namespace RemoteOperation.Clr
 
     internal delegate VK_Result ReadShortArrayFunction(ref ushort[] data);
 
-    internal delegate VK_Result ReadSizeFunction(ref Size bitmap);
+    internal delegate VK_Result ReadSizeFunction(ref Size size);
 
     /// <summary>
     /// The layer argument selects which layer's value is read into data.
