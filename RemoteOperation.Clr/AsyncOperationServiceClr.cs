@@ -40,7 +40,7 @@ namespace RemoteOperation.Clr
             {
                 // The buffer is freed right after the call, also when it throws, so the native side
                 // must not keep the pointer past it.
-                Marshal.FreeHGlobal((IntPtr)interop);
+                Marshal.FreeHGlobal(interop);
             }
             return (CVK_RESULT)_RESULT.RESULT_OK;
         }

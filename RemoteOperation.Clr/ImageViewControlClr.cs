@@ -32,7 +32,7 @@ namespace RemoteOperation.Clr
                     return (CVK_RESULT)_RESULT.RESULT_NG;
                 // The handle is cast back to the managed wrapper and its Bitmap is handed out; the
                 // caller then owns that bitmap.
-                bmp = ((_DataWrapperIntPtr<Bitmap>)(IntPtr)bitmapHandle).Data;
+                bmp = ((_DataWrapperIntPtr<Bitmap>)bitmapHandle).Data;
             }
             catch (Exception ex)
             {

@@ -24,7 +24,7 @@ namespace RemoteOperation.Clr
             {
                 // The bitmap read goes through the shared helper, which copies the pixel data into
                 // the caller's array.
-                return (CVK_RESULT)ReadBitmapInternal(data, ReadPosition);
+                return ReadBitmapInternal(data, ReadPosition);
             }
             catch (Exception ex)
             {
