@@ -31,7 +31,7 @@ namespace RemoteOperation.Clr
                 if (result != 0)
                     return (CVK_RESULT)_RESULT.RESULT_NG;
             }
-            catch (Exception ex)
+            catch (Exception)
             {
 
                 return (CVK_RESULT)_RESULT.RESULT_NG;
@@ -59,7 +59,7 @@ namespace RemoteOperation.Clr
                 if (result != 0)
                     return (CVK_RESULT)_RESULT.RESULT_NG;
             }
-            catch (Exception ex)
+            catch (Exception)
             {
 
                 return (CVK_RESULT)_RESULT.RESULT_NG;
@@ -81,7 +81,7 @@ namespace RemoteOperation.Clr
                 if (result != 0)
                     return (CVK_RESULT)_RESULT.RESULT_NG;
             }
-            catch (Exception ex)
+            catch (Exception)
             {
 
                 return (CVK_RESULT)_RESULT.RESULT_NG;
@@ -103,7 +103,7 @@ namespace RemoteOperation.Clr
                 if (result != 0)
                     return (CVK_RESULT)_RESULT.RESULT_NG;
             }
-            catch (Exception ex)
+            catch (Exception)
             {
 
                 return (CVK_RESULT)_RESULT.RESULT_NG;
@@ -125,7 +125,7 @@ namespace RemoteOperation.Clr
                 if (result != 0)
                     return (CVK_RESULT)_RESULT.RESULT_NG;
             }
-            catch (Exception ex)
+            catch (Exception)
             {
 
                 return (CVK_RESULT)_RESULT.RESULT_NG;
@@ -164,7 +164,7 @@ namespace RemoteOperation.Clr
                 data = System.Runtime.InteropServices.Marshal.PtrToStringAuto(interop);
                 errorString = System.Runtime.InteropServices.Marshal.PtrToStringAuto(error);
             }
-            catch (Exception ex)
+            catch (Exception)
             {
 
                 // The exception is rethrown with its stack kept, so callers must catch it
@@ -189,7 +189,7 @@ namespace RemoteOperation.Clr
                 if (ret != 0)
                     return (CVK_RESULT)_RESULT.RESULT_NG;
             }
-            catch (Exception ex)
+            catch (Exception)
             {
 
                 return (CVK_RESULT)_RESULT.RESULT_NG;

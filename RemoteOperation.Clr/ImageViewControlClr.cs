@@ -34,7 +34,7 @@ namespace RemoteOperation.Clr
                 // caller then owns that bitmap.
                 bmp = ((_DataWrapperIntPtr<Bitmap>)bitmapHandle).Data;
             }
-            catch (Exception ex)
+            catch (Exception)
             {
 
                 // Any exception from the native call or the cast is turned into NG so none crosses
@@ -60,7 +60,7 @@ namespace RemoteOperation.Clr
                 if (ret < 0)
                     return (CVK_RESULT)_RESULT.RESULT_NG;
             }
-            catch (Exception ex)
+            catch (Exception)
             {
 
                 // Exceptions are reported as NG rather than rethrown.

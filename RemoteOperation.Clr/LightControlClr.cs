@@ -26,7 +26,7 @@ namespace RemoteOperation.Clr
                 if (code != 0)
                     return (CVK_RESULT)_RESULT.RESULT_NG;
             }
-            catch (Exception ex)
+            catch (Exception)
             {
 
                 return (CVK_RESULT)_RESULT.RESULT_NG;
@@ -54,7 +54,7 @@ namespace RemoteOperation.Clr
                 if (code != 0)
                     return (CVK_RESULT)_RESULT.RESULT_NG;
             }
-            catch (Exception ex)
+            catch (Exception)
             {
 
                 return (CVK_RESULT)_RESULT.RESULT_NG;

@@ -38,7 +38,7 @@ namespace RemoteOperation.Clr
                 // owns.
                 destination = miClrCommon._DataWrapperIntPtrToSharp<Bitmap>((IntPtr)destinationHandle);
             }
-            catch (Exception ex)
+            catch (Exception)
             {
 
                 return (CVK_RESULT)_RESULT.RESULT_NG;
@@ -69,7 +69,7 @@ namespace RemoteOperation.Clr
                     return (CVK_RESULT)_RESULT.RESULT_NG;
                 destination = miClrCommon._DataWrapperIntPtrToSharp<Bitmap>((IntPtr)destinationHandle);
             }
-            catch (Exception ex)
+            catch (Exception)
             {
 
                 return (CVK_RESULT)_RESULT.RESULT_NG;

@@ -25,7 +25,7 @@ namespace RemoteOperation.Clr
                 if (code != 0)
                     return (CVK_RESULT)_RESULT.RESULT_NG;
             }
-            catch (Exception ex)
+            catch (Exception)
             {
 
                 return (CVK_RESULT)_RESULT.RESULT_NG;
@@ -48,7 +48,7 @@ namespace RemoteOperation.Clr
                 if (ret != 0)
                     return (CVK_RESULT)_RESULT.RESULT_NG;
             }
-            catch (Exception ex)
+            catch (Exception)
             {
 
                 return (CVK_RESULT)_RESULT.RESULT_NG;
@@ -72,7 +72,7 @@ namespace RemoteOperation.Clr
                 if (code != 0)
                     return (CVK_RESULT)_RESULT.RESULT_NG;
             }
-            catch (Exception ex)
+            catch (Exception)
             {
 
                 return (CVK_RESULT)_RESULT.RESULT_NG;
@@ -95,7 +95,7 @@ namespace RemoteOperation.Clr
                 if (code != 0)
                     return (CVK_RESULT)_RESULT.RESULT_NG;
             }
-            catch (Exception ex)
+            catch (Exception)
             {
 
                 // Exceptions from any setter here become NG and are not rethrown.

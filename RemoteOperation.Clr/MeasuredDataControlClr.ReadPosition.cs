@@ -26,7 +26,7 @@ namespace RemoteOperation.Clr
                 // the caller's array.
                 return ReadBitmapInternal(data, ReadPosition);
             }
-            catch (Exception ex)
+            catch (Exception)
             {
 
                 // Any exception from the read or copy is reported as NG.

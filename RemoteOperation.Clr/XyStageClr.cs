@@ -24,7 +24,7 @@ namespace RemoteOperation.Clr
                 if (result != 0)
                     return (CVK_RESULT)_RESULT.RESULT_NG;
             }
-            catch (Exception ex)
+            catch (Exception)
             {
 
                 return (CVK_RESULT)_RESULT.RESULT_NG;
@@ -46,7 +46,7 @@ namespace RemoteOperation.Clr
                 if (result != 0)
                     return (CVK_RESULT)_RESULT.RESULT_NG;
             }
-            catch (Exception ex)
+            catch (Exception)
             {
 
                 return (CVK_RESULT)_RESULT.RESULT_NG;
@@ -68,7 +68,7 @@ namespace RemoteOperation.Clr
                 if (result != 0)
                     return (CVK_RESULT)_RESULT.RESULT_NG;
             }
-            catch (Exception ex)
+            catch (Exception)
             {
 
                 return (CVK_RESULT)_RESULT.RESULT_NG;
@@ -93,7 +93,7 @@ namespace RemoteOperation.Clr
                 if (result != 0)
                     return (CVK_RESULT)_RESULT.RESULT_NG;
             }
-            catch (Exception ex)
+            catch (Exception)
             {
 
                 // Exceptions from the native call are reported as NG.
