@@ -8,7 +8,7 @@ namespace RemoteOperation.Clr
     /// </summary>
     public partial class LensInformationClr
     {
-        #region preoperties
+        #region properties
 
         /// <summary>
         /// Lens mode.

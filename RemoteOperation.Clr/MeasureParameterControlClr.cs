@@ -8,7 +8,7 @@ namespace RemoteOperation.Clr
     /// </summary>
     public partial class MeasureParameterControlClr
     {
-        #region preoperties
+        #region properties
 
         /// <summary>
         /// Lens height.

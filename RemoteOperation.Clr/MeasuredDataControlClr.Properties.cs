@@ -9,7 +9,7 @@ namespace RemoteOperation.Clr
     /// </summary>
     public partial class MeasuredDataControlClr
     {
-        #region preoperties
+        #region properties
 
         /// <summary>
         /// Get bitmap data width.
