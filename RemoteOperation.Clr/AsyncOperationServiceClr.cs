@@ -31,7 +31,7 @@ namespace RemoteOperation.Clr
                 if (result != 0)
                     return (CVK_RESULT)_RESULT.RESULT_NG;
             }
-            catch (Exception ex)
+            catch (Exception)
             {
 
                 return (CVK_RESULT)_RESULT.RESULT_NG;
@@ -40,7 +40,7 @@ namespace RemoteOperation.Clr
             {
                 // The buffer is freed right after the call, also when it throws, so the native side
                 // must not keep the pointer past it.
-                Marshal.FreeHGlobal((IntPtr)interop);
+                Marshal.FreeHGlobal(interop);
             }
             return (CVK_RESULT)_RESULT.RESULT_OK;
         }
@@ -59,7 +59,7 @@ namespace RemoteOperation.Clr
                 if (result != 0)
                     return (CVK_RESULT)_RESULT.RESULT_NG;
             }
-            catch (Exception ex)
+            catch (Exception)
             {
 
                 return (CVK_RESULT)_RESULT.RESULT_NG;
@@ -81,7 +81,7 @@ namespace RemoteOperation.Clr
                 if (result != 0)
                     return (CVK_RESULT)_RESULT.RESULT_NG;
             }
-            catch (Exception ex)
+            catch (Exception)
             {
 
                 return (CVK_RESULT)_RESULT.RESULT_NG;
@@ -103,7 +103,7 @@ namespace RemoteOperation.Clr
                 if (result != 0)
                     return (CVK_RESULT)_RESULT.RESULT_NG;
             }
-            catch (Exception ex)
+            catch (Exception)
             {
 
                 return (CVK_RESULT)_RESULT.RESULT_NG;
@@ -125,7 +125,7 @@ namespace RemoteOperation.Clr
                 if (result != 0)
                     return (CVK_RESULT)_RESULT.RESULT_NG;
             }
-            catch (Exception ex)
+            catch (Exception)
             {
 
                 return (CVK_RESULT)_RESULT.RESULT_NG;
@@ -154,8 +154,8 @@ namespace RemoteOperation.Clr
             try
             {
                 var ret = RemoteOperation.Client.__AsyncOperationServiceClr.GetAsyncResult(
-                    m_NativePtr, (int)type, out int p, out IntPtr interop, out IntPtr error);
-                result = (Progress)p;
+                    m_NativePtr, (int)type, out int progress, out IntPtr interop, out IntPtr error);
+                result = (Progress)progress;
                 // A negative code is turned into an exception, so unlike the other members this
                 // method throws instead of returning NG.
                 if (ret < 0)
@@ -164,7 +164,7 @@ namespace RemoteOperation.Clr
                 data = System.Runtime.InteropServices.Marshal.PtrToStringAuto(interop);
                 errorString = System.Runtime.InteropServices.Marshal.PtrToStringAuto(error);
             }
-            catch (Exception ex)
+            catch (Exception)
             {
 
                 // The exception is rethrown with its stack kept, so callers must catch it
@@ -189,7 +189,7 @@ namespace RemoteOperation.Clr
                 if (ret != 0)
                     return (CVK_RESULT)_RESULT.RESULT_NG;
             }
-            catch (Exception ex)
+            catch (Exception)
             {
 
                 return (CVK_RESULT)_RESULT.RESULT_NG;

@@ -25,16 +25,16 @@ namespace RemoteOperation.Clr
             bmp = null;
             try
             {
-                RemoteOperation.Client.__ImageViewControlClr.CaptureScreen(m_NativePtr, out var aBmp);
+                RemoteOperation.Client.__ImageViewControlClr.CaptureScreen(m_NativePtr, out var bitmapHandle);
                 // A zero handle from the native side means no capture was made; it is reported as
                 // NG without touching the wrapper.
-                if (aBmp == IntPtr.Zero)
+                if (bitmapHandle == IntPtr.Zero)
                     return (CVK_RESULT)_RESULT.RESULT_NG;
                 // The handle is cast back to the managed wrapper and its Bitmap is handed out; the
                 // caller then owns that bitmap.
-                bmp = ((_DataWrapperIntPtr<Bitmap>)(IntPtr)aBmp).Data;
+                bmp = ((_DataWrapperIntPtr<Bitmap>)bitmapHandle).Data;
             }
-            catch (Exception ex)
+            catch (Exception)
             {
 
                 // Any exception from the native call or the cast is turned into NG so none crosses
@@ -60,7 +60,7 @@ namespace RemoteOperation.Clr
                 if (ret < 0)
                     return (CVK_RESULT)_RESULT.RESULT_NG;
             }
-            catch (Exception ex)
+            catch (Exception)
             {
 
                 // Exceptions are reported as NG rather than rethrown.

@@ -8,7 +8,7 @@ namespace RemoteOperation.Clr
     /// </summary>
     public partial class LensInformationClr
     {
-        #region preoperties
+        #region properties
 
         /// <summary>
         /// Lens mode.
@@ -26,7 +26,7 @@ namespace RemoteOperation.Clr
                 if (code != 0)
                     return (CVK_RESULT)_RESULT.RESULT_NG;
             }
-            catch (Exception ex)
+            catch (Exception)
             {
 
                 return (CVK_RESULT)_RESULT.RESULT_NG;
@@ -49,7 +49,7 @@ namespace RemoteOperation.Clr
                 if (code != 0)
                     return (CVK_RESULT)_RESULT.RESULT_NG;
             }
-            catch (Exception ex)
+            catch (Exception)
             {
 
                 return (CVK_RESULT)_RESULT.RESULT_NG;
@@ -71,7 +71,7 @@ namespace RemoteOperation.Clr
                 if (code != 0)
                     return (CVK_RESULT)_RESULT.RESULT_NG;
             }
-            catch (Exception ex)
+            catch (Exception)
             {
 
                 return (CVK_RESULT)_RESULT.RESULT_NG;

@@ -24,9 +24,9 @@ namespace RemoteOperation.Clr
             {
                 // The bitmap read goes through the shared helper, which copies the pixel data into
                 // the caller's array.
-                return (CVK_RESULT)ReadBitmapInternal(data, ReadPosition);
+                return ReadBitmapInternal(data, ReadPosition);
             }
-            catch (Exception ex)
+            catch (Exception)
             {
 
                 // Any exception from the read or copy is reported as NG.
