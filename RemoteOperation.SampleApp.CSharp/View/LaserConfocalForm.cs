@@ -118,7 +118,7 @@ namespace RemoteOperation.SampleApp.CSharp.View
             }
             // Runs whether or not the read succeeded, using whatever value the out parameter
             // holds. The gain button and its dialog follow the double-scan mode.
-            UpdateButtonPmtGain2SettinStatus(doubleScanEnabled);
+            UpdateButtonPmtGain2SettingStatus(doubleScanEnabled);
         }
 
         private void InitializeComboBoxScanMode()
@@ -207,7 +207,7 @@ namespace RemoteOperation.SampleApp.CSharp.View
             ErrorMessageUtility.ShowErrorIfFailed(this, _vkObject.MeasureParameterControl.SetDoubleScanMode(doubleScanEnabled));
             // The button state is updated even when the write failed, so it follows the combo box
             // rather than the device.
-            UpdateButtonPmtGain2SettinStatus(doubleScanEnabled);
+            UpdateButtonPmtGain2SettingStatus(doubleScanEnabled);
         }
 
         private void ComboBoxScanMode_SelectedIndexChanged(object sender, EventArgs e)
@@ -322,7 +322,7 @@ namespace RemoteOperation.SampleApp.CSharp.View
             _filmThicknessSettingForm.Show(this);
         }
 
-        private void UpdateButtonPmtGain2SettinStatus(DoubleScanEnabled doubleScanEnabled)
+        private void UpdateButtonPmtGain2SettingStatus(DoubleScanEnabled doubleScanEnabled)
         {
             // The gain dialog only applies to OnManualBrightness. Any other mode disables the button and
             // closes an open dialog.

@@ -221,7 +221,7 @@ namespace RemoteOperation.SampleApp.CSharp.View
             this.InitializeNumericUpDownZoom();
             this.InitializeRadioButtonScanMode();
             this.InitializeSpectrumLayerSetting();
-            this.InitializeInterferometorySetting();
+            this.InitializeInterferometrySetting();
             this._isUiUpdating = false;
 
             // 他の画面のパラメーター初期化
@@ -843,7 +843,7 @@ namespace RemoteOperation.SampleApp.CSharp.View
         /// <param name="e">イベント</param>
         private void radioButtonNone_CheckedChanged(object sender, EventArgs e)
         {
-            this.ChangeOvarlayState();
+            this.ChangeOverlayState();
         }
 
         /// <summary>
@@ -853,7 +853,7 @@ namespace RemoteOperation.SampleApp.CSharp.View
         /// <param name="e">イベント</param>
         private void radioButtonCrossScale_CheckedChanged(object sender, EventArgs e)
         {
-            this.ChangeOvarlayState();
+            this.ChangeOverlayState();
         }
 
         /// <summary>
@@ -863,13 +863,13 @@ namespace RemoteOperation.SampleApp.CSharp.View
         /// <param name="e">イベント</param>
         private void _radioButtonOverlayOther_CheckedChanged(object sender, EventArgs e)
         {
-            this.ChangeOvarlayState();
+            this.ChangeOverlayState();
         }
 
         /// <summary>
         /// オーバーレイの状態を切り替えます。
         /// </summary>
-        private void ChangeOvarlayState()
+        private void ChangeOverlayState()
         {
             // Each radio button that changes raises its own event, so this can run twice for a
             // single click: once for the button being cleared and once for the one being set.
@@ -935,7 +935,7 @@ namespace RemoteOperation.SampleApp.CSharp.View
         {
             // Reapplies the overlay using the current text before the dialog opens. The newly
             // chosen path is applied through TextChanged once it is set below.
-            this.ChangeOvarlayState();
+            this.ChangeOverlayState();
             using (OpenFileDialog dialog = new OpenFileDialog())
             {
                 dialog.Filter = "Image file(*.bmp, *.BMP, *.tiff)|*.bmp;*.BMP;*.tiff";
@@ -959,7 +959,7 @@ namespace RemoteOperation.SampleApp.CSharp.View
             // text is only stored.
             if (this._radioButtonOverlayOther.Checked)
             {
-                this.ChangeOvarlayState();
+                this.ChangeOverlayState();
             }
         }
 
@@ -1019,10 +1019,10 @@ namespace RemoteOperation.SampleApp.CSharp.View
             }
 
             // 現在のBase materialを取得
-            string currenstBaseMateral;
-            if (this._vkObject.MeasureParameterControl.GetSpectralBaseMaterial(out currenstBaseMateral) == VK_Result.Success)
+            string currentBaseMaterial;
+            if (this._vkObject.MeasureParameterControl.GetSpectralBaseMaterial(out currentBaseMaterial) == VK_Result.Success)
             {
-                if (string.IsNullOrEmpty(currenstBaseMateral))
+                if (string.IsNullOrEmpty(currentBaseMaterial))
                 {
                     // Same fallback as for the layer, with its own fixed index into the same list;
                     // it also needs the list to be long enough.
@@ -1031,7 +1031,7 @@ namespace RemoteOperation.SampleApp.CSharp.View
                 }
                 else
                 {
-                    this._baseMaterialComboBox.SelectedItem = currenstBaseMateral;
+                    this._baseMaterialComboBox.SelectedItem = currentBaseMaterial;
                 }
             }
 
@@ -1102,7 +1102,7 @@ namespace RemoteOperation.SampleApp.CSharp.View
         /// <summary>
         /// Interferometry測定時に使用するコントロールを初期化する処理です。
         /// </summary>
-        private void InitializeInterferometorySetting()
+        private void InitializeInterferometrySetting()
         {
             this._interferometryMeasurementSizeComboBox.DataSource = Enum.GetValues(typeof(MeasurementSize));
             MeasurementSize measurementSize;

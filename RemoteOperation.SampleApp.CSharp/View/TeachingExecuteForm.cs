@@ -37,9 +37,9 @@ namespace RemoteOperation.SampleApp.CSharp.View
         private RadioButton _excelRadioButton;
         private RadioButton _csvRadioButton;
 
-        public TeachingExecuteForm(IVkObject vkObjec)
+        public TeachingExecuteForm(IVkObject vkObject)
         {
-            _vkObject = vkObjec;
+            _vkObject = vkObject;
             InitializeComponent();
         }
 
