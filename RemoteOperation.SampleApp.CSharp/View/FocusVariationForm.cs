@@ -152,12 +152,12 @@ namespace RemoteOperation.SampleApp.CSharp.View
 			ErrorMessageUtility.ShowErrorIfFailed(this, _vkObject.MeasureParameterControl.SetNoiseToHeightZeroFilterForCameraEnabled(_checkBoxCutZeroLevel.Checked));
 
 			// Starts false so that the later comparison has a value even if the read fails.
-			bool isSame = false;
-			var getResult = _vkObject.MeasureParameterControl.GetNoiseToHeightZeroFilterForCameraEnabled(out isSame);
+			bool isEnabled = false;
+			var getResult = _vkObject.MeasureParameterControl.GetNoiseToHeightZeroFilterForCameraEnabled(out isEnabled);
 			ErrorMessageUtility.ShowErrorIfFailed(this, getResult);
 
 			// 設定の変更ができたか確認する
-			ErrorMessageUtility.ShowErrorIfFailed(this, isSame == _checkBoxCutZeroLevel.Checked ? VK_Result.Success : VK_Result.InvalidParameter);
+			ErrorMessageUtility.ShowErrorIfFailed(this, isEnabled == _checkBoxCutZeroLevel.Checked ? VK_Result.Success : VK_Result.InvalidParameter);
 		}
 	}
 }

@@ -360,9 +360,9 @@ namespace RemoteOperation.SampleApp.CSharp.View
             // The setting is read back after writing. If the device kept a different value, the
             // mismatch is reported as InvalidParameter even though the write itself returned a
             // result.
-            bool result;
-            ErrorMessageUtility.ShowErrorIfFailed(this, _vkObject.MeasureParameterControl.GetNoiseToHeightZeroFilterForLaserEnabled(out result));
-            ErrorMessageUtility.ShowErrorIfFailed(this, result == _checkBoxCutZeroLevel.Checked ? VK_Result.Success : VK_Result.InvalidParameter);
+            bool enabled;
+            ErrorMessageUtility.ShowErrorIfFailed(this, _vkObject.MeasureParameterControl.GetNoiseToHeightZeroFilterForLaserEnabled(out enabled));
+            ErrorMessageUtility.ShowErrorIfFailed(this, enabled == _checkBoxCutZeroLevel.Checked ? VK_Result.Success : VK_Result.InvalidParameter);
         }
 
         private void _checkBoxCorrectReciprocating_CheckedChanged(object sender, EventArgs e)

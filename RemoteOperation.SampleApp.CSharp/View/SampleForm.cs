@@ -794,9 +794,9 @@ namespace RemoteOperation.SampleApp.CSharp.View
         /// <param name="e">イベント</param>
         private void _buttonGetHasError_Click(object sender, EventArgs e)
         {
-            bool result;
-            ErrorMessageUtility.ShowErrorIfFailed(this, this._vkObject.AsyncOperationService().HasLastError(out result));
-            MessageBox.Show(this, result.ToString(CultureInfo.InvariantCulture));
+            bool hasLastError;
+            ErrorMessageUtility.ShowErrorIfFailed(this, this._vkObject.AsyncOperationService().HasLastError(out hasLastError));
+            MessageBox.Show(this, hasLastError.ToString(CultureInfo.InvariantCulture));
         }
 
         /// <summary>
