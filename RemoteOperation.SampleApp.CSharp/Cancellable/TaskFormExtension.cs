@@ -9,10 +9,9 @@ namespace RemoteOperation.SampleApp.CSharp.Cancellable
                                                                  IClosableForm form)
         {
             ShowDialogAndCloseWhenTaskFinished(owner, task, form);
-            Task<TResult> factory = task;
             // A faulted task rethrows its original error here. A cancelled task rethrows
             // TaskCanceledException.
-            return TaskExceptionExtension.ConvertAggregateExceptionToInnerException(() => factory.Result);
+            return TaskExceptionExtension.ConvertAggregateExceptionToInnerException(() => task.Result);
         }
 
         /// <summary>

@@ -18,8 +18,7 @@ namespace RemoteOperation.SampleApp.CSharp.Cancellable
             // A null owner becomes an EmptyWin32Window, so ShowDialog never receives null.
             if (owner == null)
             {
-                var emptyWin32Window = new EmptyWin32Window();
-                tempOwner = emptyWin32Window;
+                tempOwner = new EmptyWin32Window();
             }
             else
             {

@@ -192,8 +192,7 @@ namespace RemoteOperation.SampleApp.CSharp.View
 			{
 				return;
 			}
-			bool isEnabled = _xyStageCorrection.Checked;
-			_vkObject.XyStage.SetXyStageCorrectionEnabled(isEnabled);
+			_vkObject.XyStage.SetXyStageCorrectionEnabled(_xyStageCorrection.Checked);
 		}
 
 		private void _checkBoxStitchingEnabled_CheckedChanged( object sender, EventArgs e )
