@@ -196,8 +196,7 @@ namespace RemoteOperation.SampleApp.CSharp.View
         /// <param name="e">イベント</param>
         private void buttonConnect_Click(object sender, EventArgs e)
         {
-            VK_Result result;
-            result = this._vkObject.Connect();
+            VK_Result result = this._vkObject.Connect();
             ErrorMessageUtility.ShowErrorIfFailed(this, result);
             if (result == VK_Result.Success)
             {
